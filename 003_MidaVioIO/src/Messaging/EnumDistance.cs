@@ -1,0 +1,13 @@
+namespace MidaVio.IO.Messaging
+{
+    public enum EnumDistance : int
+    {
+        /// <summary>
+        /// The three bands rise in order from 0; Undefined follows them.
+        /// </summary>
+        LessThan1Meter = (int)0,
+        Between1And2Meters = (int)1,
+        Between2And3Meters = (int)2,
+        Undefined = 3,
+    }
+}

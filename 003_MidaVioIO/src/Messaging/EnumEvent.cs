@@ -1,0 +1,20 @@
+namespace MidaVio.IO.Messaging
+{
+    public enum EnumEvent : int
+    {
+        GotoIdel = 0,
+        TurnOnAccelerometer = 1,
+        WakeUp = 2,
+        GotoConfiguration = 3,
+        PowerUp = 4,
+        Battery = 5,
+        StateRFOnlyAdver = 6,
+        StateRFNothing = 7,
+        ReturnStateRFScanAdver = 8,
+        ReturnStateRFOnlyAdver = 9,
+        /// <summary>
+        /// Last follows the real events, so it equals their count and can bound loops or tables.
+        /// </summary>
+        Last = 10
+    }
+}
