@@ -18,24 +18,24 @@ namespace MidaVio.IO.Command
 
         public static async Task<ConfigData> GetParametersAsync(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerGetInfoMsg);
+            await SendAsync(port, ct, (byte)EnumCommandCode.GetParameters);
             return ConfigData.FromBytes((await ReceiveAsync(port, ct)).Data);
         }
 
         public static async Task<ConfigData2> GetParametersAsync2(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerGetInfoMsg);
+            await SendAsync(port, ct, (byte)EnumCommandCode.GetParameters);
             return ConfigData2.FromBytes((await ReceiveAsync(port, ct)).Data);
         }
 
         public static async Task SetParametersAsync(SerialPort port, ConfigData data, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerSetInfoMsg, data.ToBytes());
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetParameters, data.ToBytes());
         }
 
         public static async Task SetParametersAsync2(SerialPort port, ConfigData2 data, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerSetInfoMsg, data.ToBytes());
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetParameters, data.ToBytes());
         }
 
         #endregion
@@ -44,26 +44,26 @@ namespace MidaVio.IO.Command
 
         public static async Task<RTCBatteryVersionData> GetRTCBatteryVersionDataAsync(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerReturnRTCAndBattery);
+            await SendAsync(port, ct, (byte)EnumCommandCode.GetRtcBatteryVersion);
             return RTCBatteryVersionData.FromBytes((await ReceiveAsync(port, ct)).Data);
         }
 
         public static RTCBatteryVersionData GetRTCBatteryVersionData(SerialPort port)
         {
-            Send(port, (byte)EnumMidaVioMessages.ManufacturerReturnRTCAndBattery);
+            Send(port, (byte)EnumCommandCode.GetRtcBatteryVersion);
             return RTCBatteryVersionData.FromBytes(Receive(port).Data);
         }
 
         public static async Task SetRTCAsync(SerialPort port, CancellationToken ct)
         {
             var data = new SetRTCData();
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerSetRTCMsg, data.ToBytes());
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetRTC, data.ToBytes());
         }
 
         public static void SetRTC(SerialPort port, DateTime date)
         {
             var data = new SetRTCData(date);
-            Send(port, (byte)EnumMidaVioMessages.ManufacturerSetRTCMsg, data.ToBytes());
+            Send(port, (byte)EnumCommandCode.SetRTC, data.ToBytes());
         }
 
         public static void SetRTC(SerialPort port)
@@ -78,7 +78,7 @@ namespace MidaVio.IO.Command
         public static async Task<HistoryReport[]> GetHistoryByDatesAsync(SerialPort port, DateTime start, DateTime end, bool exludeEvents, CancellationToken ct)
         {
             var request = new GetHistoryByDatesData(start, end);
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerReportDevice, request.ToByteArray());
+            await SendAsync(port, ct, (byte)EnumCommandCode.GetDataByDates, request.ToByteArray());
             var resultList = new List<HistoryReport>();
             // Replies may span several frames; it keeps reading while more bytes are already
             // buffered, and line numbers continue across frames.
@@ -93,7 +93,7 @@ namespace MidaVio.IO.Command
 
         public static async Task<HistoryReport[]> GetHistoryTodayAsync(SerialPort port, bool exludeEvents, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerReportTodayDevice);
+            await SendAsync(port, ct, (byte)EnumCommandCode.GetDataToday);
             var resultList = new List<HistoryReport>();
             do
             {
@@ -113,16 +113,16 @@ namespace MidaVio.IO.Command
         /// </summary>
         public static async Task SetClearTodayDataAsync(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerClearTodayDevice);
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetClearTodayData);
         }
         public static async Task SetClearTodayDataAsync2(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerClearTodayDevice);
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetClearTodayData);
             await ReceiveAsync(port, ct); //version info = ignore
         }
         public static async Task SetClearArchiveDataAsync(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerClearArchiveDevice);
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetClearArchiveData);
             await ReceiveAsync(port, ct); //version info = ignore
         }
 
@@ -134,13 +134,13 @@ namespace MidaVio.IO.Command
 
         public static void SetClearTodayData2(SerialPort port)
         {
-            Send(port, (byte)EnumMidaVioMessages.ManufacturerClearTodayDevice);
+            Send(port, (byte)EnumCommandCode.SetClearTodayData);
             Receive(port); //version info = ignore
         }
 
         public static void SetClearArchiveData(SerialPort port)
         {
-            Send(port, (byte)EnumMidaVioMessages.ManufacturerClearArchiveDevice);
+            Send(port, (byte)EnumCommandCode.SetClearArchiveData);
             Receive(port); //version info = ignore
         }
         public static void ClearAllHistoryData(SerialPort port)
@@ -152,7 +152,7 @@ namespace MidaVio.IO.Command
 
         public static async Task SetDeviceDeepSleepAsync(SerialPort port, CancellationToken ct)
         {
-            await SendAsync(port, ct, (byte)EnumMidaVioMessages.ManufacturerDeviceDeepSleep);
+            await SendAsync(port, ct, (byte)EnumCommandCode.SetDeviceDeepSleep);
         }
 
         #region Send/Recieve

@@ -15,6 +15,11 @@ namespace MidaVio.IO.Messaging
         /// <summary>
         /// Last follows the real events, so it equals their count and can bound loops or tables.
         /// </summary>
-        Last = 10
+        Last = 10,
+        /// <summary>
+        /// First and last of the events whose record carries a battery reading; only Battery does.
+        /// </summary>
+        Beacon_123_Normal_V__less_than_2_6 = Battery,
+        Beacon_EFF_Bad_V__less_than_2_6 = Battery
     }
 }

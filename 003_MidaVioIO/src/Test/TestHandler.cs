@@ -81,7 +81,7 @@ namespace MidaVio.IO.Test
                 // buffer, so reading the DUT reply before sending to the golden would not lose it,
                 // but both units need to be running the test together.
                 var data = new[] { _waitForTestResult };
-                Send(_dutPort, (byte)MessageCommand.StartTestModeTx, data);
+                Send(_dutPort, (byte)EnumCommandCode.StartTestModeTX, data);
 
                 // Send TEST_RX to golden
                 eventHandler?.Invoke(this, new ProgressEventArgs("Sending START_TEST_MODE_RX to Golden"));
@@ -91,7 +91,7 @@ namespace MidaVio.IO.Test
                 var startTestGoldenData = new StartTestGoldenData(_waitForTestResult, configDataDUT.Addr);
                 data = startTestGoldenData.ToBytes();
 
-                Send(_goldenPort, (byte)MessageCommand.StartTestModeRx, data);
+                Send(_goldenPort, (byte)EnumCommandCode.StartTestModeRX, data);
 
                 // Read Result from TEST_TX
                 eventHandler?.Invoke(this, new ProgressEventArgs("Read Response START_TEST_MODE_TX from DUT"));
@@ -185,7 +185,7 @@ namespace MidaVio.IO.Test
                 ct.ThrowIfCancellationRequested();
                 progress?.Report("Sending START_TEST_MODE_TX to DUT");
                 var bytes = new[] { _waitForTestResult };
-                await SendAsync(_dutPort, ct, (byte)MessageCommand.StartTestModeTx, bytes);
+                await SendAsync(_dutPort, ct, (byte)EnumCommandCode.StartTestModeTX, bytes);
 
                 // Send TEST_RX to golden
                 ct.ThrowIfCancellationRequested();
@@ -199,7 +199,7 @@ namespace MidaVio.IO.Test
                 var startTestGoldenData = new StartTestGoldenData(_waitForTestResult, bytes);
                 bytes = startTestGoldenData.ToBytes();
 
-                await SendAsync(_goldenPort, ct, (byte)MessageCommand.StartTestModeRx, bytes);
+                await SendAsync(_goldenPort, ct, (byte)EnumCommandCode.StartTestModeRX, bytes);
 
                 // Read Result from TEST_TX
                 ct.ThrowIfCancellationRequested();
@@ -267,7 +267,7 @@ namespace MidaVio.IO.Test
         /// </summary>
         public static ConfigData GetParameters(SerialPort port)
         {
-            Send(port, (byte)MessageCommand.GetParameters);
+            Send(port, (byte)EnumCommandCode.GetParameters);
             return ConfigData.FromBytes(Receive(port).Data);
         }
 
@@ -295,7 +295,7 @@ namespace MidaVio.IO.Test
         public static ConfigData2 GetParameters2(SerialPort port)
         {
 
-            Send(port, (byte)MessageCommand.GetParameters);
+            Send(port, (byte)EnumCommandCode.GetParameters);
             return ConfigData2.FromBytes(Receive(port).Data);
         }
 
@@ -308,7 +308,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                Send(_dutPort, (byte)MessageCommand.ProductionTestAfter);
+                Send(_dutPort, (byte)EnumCommandCode.PutProductionPassTestAfter);
             }
             finally
             {
@@ -322,7 +322,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                await SendAsync(_dutPort, ct, (byte)MessageCommand.ProductionTestAfter);
+                await SendAsync(_dutPort, ct, (byte)EnumCommandCode.PutProductionPassTestAfter);
             }
             finally
             {
@@ -337,7 +337,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                await SendAsync(_dutPort, ct, (byte)MessageCommand.ProductionDeepSleepAfter);
+                await SendAsync(_dutPort, ct, (byte)EnumCommandCode.PutProductionPassDeepSleepAfter);
             }
             finally
             {
@@ -352,7 +352,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                Send(_dutPort, (byte)MessageCommand.ProductionDeepSleepAfter);
+                Send(_dutPort, (byte)EnumCommandCode.PutProductionPassDeepSleepAfter);
             }
             finally
             {
@@ -366,7 +366,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                await SendAsync(_dutPort, ct, (byte)MessageCommand.SetDeviceDeepSleep);
+                await SendAsync(_dutPort, ct, (byte)EnumCommandCode.SetDeviceDeepSleep);
             }
             finally
             {
@@ -383,7 +383,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                Send(_dutPort, (byte)MessageCommand.PutRssi1Meter, new byte[] { rssi });
+                Send(_dutPort, (byte)EnumCommandCode.PutRSSI1Meter, new byte[] { rssi });
             }
             finally
             {
@@ -397,7 +397,7 @@ namespace MidaVio.IO.Test
             try
             {
                 _dutPort.Open();
-                await SendAsync(_dutPort, ct, (byte)MessageCommand.PutRssi1Meter, new byte[] { rssi });
+                await SendAsync(_dutPort, ct, (byte)EnumCommandCode.PutRSSI1Meter, new byte[] { rssi });
             }
             finally
             {
@@ -438,7 +438,7 @@ namespace MidaVio.IO.Test
         }
 
         /// <summary>
-        /// Skips bytes until the version byte appears, then waits for code plus 2 length bytes,
+        /// Skips bytes until the header byte appears, then waits for code plus 2 length bytes,
         /// then for length data bytes plus 1 more. The extra byte is left for MidaVioMessage to
         /// parse. The waits after the first byte have no timeout, so a truncated frame hangs the
         /// caller.
@@ -451,7 +451,7 @@ namespace MidaVio.IO.Test
                 var b = port.ReadByte();
                 if (b == -1)
                     throw new EndOfStreamException($"End of stream while reading from port {port.PortName}");
-                if (b == MidaVioMessage.VersionNumber)
+                if (b == MidaVioMessage.Header)
                     break;
                 Thread.Sleep(50);
             }
@@ -477,7 +477,7 @@ namespace MidaVio.IO.Test
 
             using (var ms = new MemoryStream())
             {
-                ms.Write(new[] { MidaVioMessage.VersionNumber, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
+                ms.Write(new[] { MidaVioMessage.Header, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
                 // Everything buffered is read, not just length+1 bytes, so bytes that arrived
                 // later may be appended to this message.
                 var bytes = new byte[port.BytesToRead];
@@ -504,7 +504,7 @@ namespace MidaVio.IO.Test
                 var b = port.ReadByte();
                 if (b == -1)
                     throw new EndOfStreamException($"End of stream while reading from port {port.PortName}");
-                if (b == MidaVioMessage.VersionNumber)
+                if (b == MidaVioMessage.Header)
                     break;
                 await Task.Delay(50, ct);
             }
@@ -530,7 +530,7 @@ namespace MidaVio.IO.Test
 
             using (var ms = new MemoryStream())
             {
-                ms.Write(new[] { MidaVioMessage.VersionNumber, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
+                ms.Write(new[] { MidaVioMessage.Header, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
                 var bytes = new byte[port.BytesToRead];
 
                 var bytesRead = await port.BaseStream.ReadAsync(bytes, 0, bytes.Length, ct);
@@ -547,7 +547,7 @@ namespace MidaVio.IO.Test
 
         private async Task<sbyte> GetRSSITestAsync(CancellationToken ct)
         {
-            await SendAsync(_goldenPort, ct, (byte)MessageCommand.RssiTest);
+            await SendAsync(_goldenPort, ct, (byte)EnumCommandCode.GetRSSITest);
             // The reply byte is reinterpreted as signed. For example, 0xC4 gives -60.
             return (sbyte)(await ReceiveAsync(_goldenPort, ct)).Data[0];
         }
@@ -555,13 +555,13 @@ namespace MidaVio.IO.Test
 
         private sbyte GetRSSITest()
         {
-            Send(_goldenPort, (byte)MessageCommand.RssiTest);
+            Send(_goldenPort, (byte)EnumCommandCode.GetRSSITest);
             return (sbyte)Receive(_goldenPort).Data[0];
         }
 
         private async Task<double> GetBatteryTestASync(CancellationToken ct)
         {
-            await SendAsync(_dutPort, ct, (byte)MessageCommand.BatteryTest);
+            await SendAsync(_dutPort, ct, (byte)EnumCommandCode.GetBatteryTest);
             var response = await ReceiveAsync(_dutPort, ct);
             return CalcBattery(response.Data);
         }
@@ -569,7 +569,7 @@ namespace MidaVio.IO.Test
 
         private double GetBatteryTest()
         {
-            Send(_dutPort, (byte)MessageCommand.BatteryTest);
+            Send(_dutPort, (byte)EnumCommandCode.GetBatteryTest);
             var response = Receive(_dutPort);
             return CalcBattery(response.Data);
 
