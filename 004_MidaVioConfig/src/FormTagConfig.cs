@@ -515,7 +515,7 @@ namespace MidaVio.Config
                 this.bindingSourceHistory.DataSource = null;
                 // A TimeoutException here is treated as "no records in range": the connection is
                 // kept and the clock restarted. Any other error disconnects.
-                ShowHistoryByDates(await CommandHandler.GetHistoryByDatesAsync(this.serialPortTag, start, end, _cts.Token));
+                ShowHistoryByDates(await CommandHandler.GetHistoryByDatesAsync(this.serialPortTag, start, end, false, _cts.Token));
                 ClockTimerStart();
             }
             catch (TimeoutException)
@@ -540,7 +540,7 @@ namespace MidaVio.Config
                 this.bindingSourceHistory.DataSource = null;
                 // Unlike the date query, this one has no timeout branch, so every failure
                 // disconnects.
-                ShowHistoryToday(await CommandHandler.GetHistoryTodayAsync(this.serialPortTag, _cts.Token));
+                ShowHistoryToday(await CommandHandler.GetHistoryTodayAsync(this.serialPortTag, false, _cts.Token));
                 ClockTimerStart();
             }
 			catch (Exception)
@@ -968,7 +968,7 @@ namespace MidaVio.Config
             this._cts?.Dispose();
             _cts = new CancellationTokenSource();
             this.bindingSourceHistory.DataSource = null;
-            await CommandHandler.ClearAllHistoryData(this.serialPortTag, this._cts.Token);
+            await CommandHandler.ClearAllHistoryDataAsync(this.serialPortTag, this._cts.Token);
             ClockTimerStart();
         }
 
