@@ -146,7 +146,7 @@ namespace MidaVio.WinForms.Inspection_Management
                 // the shared port before returning.
                 serialPort.PortName = _port;
                 serialPort.Open();
-                var data = await CommandHandler.GetHistoryByDatesAsync(serialPort, fromDate, toDate, true);
+                var data = await CommandHandler.GetHistoryByDatesAsync(serialPort, fromDate, toDate, true, System.Threading.CancellationToken.None);
                 serialPort.Close();
                 // Keeps only contact records and drops entries flagged as events.
                 return Array.FindAll(data, i => !i.IsEvent);
@@ -163,7 +163,7 @@ namespace MidaVio.WinForms.Inspection_Management
             {
                 serialPort.PortName = _port;
                 serialPort.Open();
-                var data = await CommandHandler.GetHistoryTodayAsync(serialPort, true);
+                var data = await CommandHandler.GetHistoryTodayAsync(serialPort, true, System.Threading.CancellationToken.None);
                 serialPort.Close();
                 return Array.FindAll(data, i => !i.IsEvent);
             }
