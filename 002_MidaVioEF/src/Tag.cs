@@ -16,7 +16,7 @@ namespace MidaVio.EF
         [System.Runtime.Serialization.DataMember]
         public string Serial { get; set; } = null!;
         [System.Runtime.Serialization.DataMember]
-        public string Version { get; set; } = null!;
+        public string Version { get; set; } = string.Empty;
         [System.Runtime.Serialization.DataMember]
         public DateTime Created { get; set; }
         /// <summary>

@@ -149,7 +149,7 @@ namespace MidaVio.Tests
                 Assert.Equal("2 - 3 m", grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clmAddrString"].Value == "E0:00:00:00:00:03").Cells["clmSistanceString"].Value);
 
                 var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-                ui.OnDialog = d => Ui.ChooseFile(C<SaveFileDialog>(form, "saveFileDialogExport"), file);
+                ui.FileToChoose = file;
                 ui.Click(C<Button>(form, "buttonExport"), () => ui.Messages.Count == 1);
                 var lines = File.ReadAllLines(file);
                 Assert.Equal(4, lines.Length);

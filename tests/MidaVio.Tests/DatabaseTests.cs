@@ -29,14 +29,14 @@ namespace MidaVio.Tests
                 db.CreateIfNotExist();
                 Assert.True(File.Exists(Path.Combine(DbFolder, "MidaVio.db")));
                 Assert.Equal("DbCreated", db.Properties.Single().Key);
-                var holder = new Holder { UniqueCode = "H1", FirstName = "Ann", LastName = "Lee", Created = DateTime.Now };
+                var holder = new Holder { UniqueCode = "H1", FirstName = "Ann", LastName = "Lee", Address = "", Email = "", Phone = "" };
                 var tag = new Tag { Serial = "AA:BB:CC:DD:EE:01", TagState = EnumTagState.Assigned };
                 db.HolderTags.Add(new HolderTag { Holder = holder, Tag = tag });
                 db.Provisions.Add(new Provision { Holder = holder, Tag = tag, Created = DateTime.Now });
                 db.SaveChanges();
                 Assert.Equal("AA:BB:CC:DD:EE:01", db.Holders.Include(h => h.HolderTag).ThenInclude(ht => ht.Tag).Single().TagName);
 
-                db.Holders.Add(new Holder { UniqueCode = "H1", FirstName = "Bo", LastName = "Ek" });
+                db.Holders.Add(new Holder { UniqueCode = "H1", FirstName = "Bo", LastName = "Ek", Address = "", Email = "", Phone = "" });
                 Assert.Throws<DbUpdateException>(() => db.SaveChanges());
             }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using MidaVio.IO.Detector;
 using MidaVio.IO.Test;
 using Xunit;
@@ -45,7 +46,7 @@ namespace MidaVio.Tests
             using (new SimulatedTag(1, "golden.json"))
             {
                 var handler = new TestHandler(new SerialPort("/dev/ttyUSB1"), new SerialPort("/dev/ttyUSB0"));
-                var result = handler.DoTestAsync(CancellationToken.None).Result;
+                var result = Task.Run(() => handler.DoTestAsync(CancellationToken.None)).Result;
                 Assert.False(result.Error, result.ErrorMessage);
                 Assert.Equal("D0:00:00:00:00:01", result.Id);
                 Assert.Equal(-61, result.Rssi);
@@ -64,7 +65,7 @@ namespace MidaVio.Tests
             using (new SimulatedTag(1, "golden.json"))
             {
                 var handler = new TestHandler(new SerialPort("/dev/ttyUSB1"), new SerialPort("/dev/ttyUSB0"));
-                var result = handler.DoTestAsync(CancellationToken.None).Result;
+                var result = Task.Run(() => handler.DoTestAsync(CancellationToken.None)).Result;
                 Assert.True(result.Error);
                 Assert.Contains("START_TEST_MODE_TX", result.ErrorMessage);
 
@@ -78,7 +79,7 @@ namespace MidaVio.Tests
             using (new SimulatedTag(1, "golden.json"))
             {
                 var handler = new TestHandler(new SerialPort("/dev/ttyUSB1"), new SerialPort("/dev/ttyUSB0"));
-                Assert.True(handler.DoTestAsync(CancellationToken.None).Result.Error);
+                Assert.True(Task.Run(() => handler.DoTestAsync(CancellationToken.None)).Result.Error);
             }
         }
 
@@ -91,14 +92,14 @@ namespace MidaVio.Tests
                 Assert.False(handler.GetParameters2().ProductionPassed);
                 handler.PutRssi1Meter(unchecked((byte)-64));
                 Assert.Equal(-64, handler.GetParameters2().RSSI1Meter);
-                handler.PutRssi1MeterAsync(unchecked((byte)-66), CancellationToken.None).Wait();
+                Task.Run(() => handler.PutRssi1MeterAsync(unchecked((byte)-66), CancellationToken.None)).Wait();
                 handler.PutProductionTestAfter();
                 Assert.Equal(-66, handler.GetParameters2().RSSI1Meter);
                 Assert.True(handler.GetParameters2().ProductionPassed);
                 handler.PutProductionDeepSleepAfter();
-                handler.PutProductionTestAfterAsync(CancellationToken.None).Wait();
-                handler.PutProductionDeepSleepAfterAsync(CancellationToken.None).Wait();
-                handler.SetDeviceDeepSleep(CancellationToken.None).Wait();
+                Task.Run(() => handler.PutProductionTestAfterAsync(CancellationToken.None)).Wait();
+                Task.Run(() => handler.PutProductionDeepSleepAfterAsync(CancellationToken.None)).Wait();
+                Task.Run(() => handler.SetDeviceDeepSleep(CancellationToken.None)).Wait();
                 Assert.Throws<TimeoutException>(() => handler.GetParameters2());
             }
         }

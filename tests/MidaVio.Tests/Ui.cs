@@ -14,24 +14,28 @@ namespace MidaVio.Tests
         public List<string> Messages { get; } = new List<string>();
         /// <summary>What the next dialogs answer (Yes also closes an OK box).</summary>
         public DialogResult Answer { get; set; } = DialogResult.Yes;
-        /// <summary>Called with each other dialog (a Form shown modally) before it is closed with Answer.</summary>
+        /// <summary>The file that the next file dialogs choose.</summary>
+        public string FileToChoose { get; set; }
+        /// <summary>Called once with each other dialog (a Form shown modally), which it must close.</summary>
         public Action<Form> OnDialog { get; set; }
+        private readonly HashSet<Form> _handled = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
 
         public Ui()
         {
             _timer.Tick += (s, e) =>
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && _handled.Add(f)).ToList())
                 {
                     if (form.GetType().Name == "MessageBoxForm")
-                        Messages.Add(Get<string>(form, "msgbox_text"));
-                    else if (OnDialog != null)
                     {
-                        OnDialog(form);
-                        continue;
+                        Messages.Add(Get<string>(form, "msgbox_text"));
+                        form.DialogResult = Answer;
                     }
-                    form.DialogResult = Answer;
+                    else if (form.GetType().Name == "DialogForm")
+                        ChooseFile(Get<FileDialog>(form, "owner"), FileToChoose);
+                    else
+                        form.BeginInvoke(new Action(() => OnDialog(form)));
                 }
             };
             _timer.Start();

@@ -30,7 +30,7 @@ namespace MidaVio.EF.Migrations
                 {
                     TagId = table.Column<int>(nullable: false).Annotation("Sqlite:Autoincrement", true),
                     Serial = table.Column<string>(nullable: false),
-                    Version = table.Column<string>(nullable: true),
+                    Version = table.Column<string>(nullable: false),
                     Created = table.Column<DateTime>(nullable: false),
                     TagState = table.Column<int>(nullable: false)
                 },
@@ -44,9 +44,9 @@ namespace MidaVio.EF.Migrations
                     UniqueCode = table.Column<string>(nullable: false),
                     FirstName = table.Column<string>(nullable: false),
                     LastName = table.Column<string>(nullable: false),
-                    Email = table.Column<string>(nullable: true),
-                    Phone = table.Column<string>(nullable: true),
-                    Address = table.Column<string>(nullable: true),
+                    Email = table.Column<string>(nullable: false),
+                    Phone = table.Column<string>(nullable: false),
+                    Address = table.Column<string>(nullable: false),
                     Created = table.Column<DateTime>(nullable: false),
                     LastUpdateDate = table.Column<DateTime>(nullable: false)
                 },
