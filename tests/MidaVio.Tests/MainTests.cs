@@ -118,7 +118,7 @@ namespace MidaVio.Tests
                 holders.SelectedFilterType = "Name";
                 holders.SelectedFilterValue = "ann";
                 ui.Click(C<Button>(holders, "btnSearch"));
-                Assert.Equal("Ann Lee", ((Holder)holders.SelectedEntity).FullName);
+                Assert.Equal("Ann Lee", C<DataGridView>(holders, "gridHolderManagement").Rows[0].Cells["clmFullName"].FormattedValue);
                 holders.SelectedFilterType = "Tag";
                 holders.SelectedFilterValue = "E0:00";
                 ui.Click(C<Button>(holders, "btnSearch"));

@@ -191,6 +191,7 @@ namespace MidaVio.WinForms.HolderManagement
             // 
             // bindingSource
             // 
+            this.bindingSource.DataSource = typeof(MidaVio.EF.Holder);
             // 
             // CtrlHolderManagement
             // 

@@ -94,6 +94,7 @@ namespace MidaVio.WinForms.ProvisionManagement
             // 
             // bindingSourceHolders
             // 
+            this.bindingSourceHolders.DataSource = typeof(MidaVio.WinForms.DataEntities.HolderBasicFieldsDataEntity);
             // 
             // lblReason
             // 

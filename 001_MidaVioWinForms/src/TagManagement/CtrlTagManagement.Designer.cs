@@ -144,6 +144,7 @@ namespace MidaVio.WinForms.TagManagement
             // 
             // bindingSource
             // 
+            this.bindingSource.DataSource = typeof(MidaVio.EF.Tag);
             // 
             // CtrlTagManagement
             // 
