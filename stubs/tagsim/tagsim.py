@@ -110,7 +110,9 @@ class Tag:
         elif code == 0x5C:
             d1, m1, y1, d2, m2, y2 = struct.unpack("<BBHBBH", data)
             start, end = datetime.date(y1, m1, d1), datetime.date(y2, m2, d2)
-            return self.history_frames([r for r in self.history if start <= r["when"].date() <= end], False)
+            # Today's records stay in the today store (GetDataToday) until the day ends; the range reads the archive.
+            today = self.now().date()
+            return self.history_frames([r for r in self.history if start <= r["when"].date() <= end and r["when"].date() != today], False)
         elif code in (0x68, 0x79):
             today = self.now().date()
             self.history = [r for r in self.history if (r["when"].date() == today) != (code == 0x68)]

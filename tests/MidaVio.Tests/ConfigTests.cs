@@ -145,15 +145,15 @@ namespace MidaVio.Tests
                 Assert.Equal("Wake up", grid.Rows[1].Cells["clmAddrString"].Value);
 
                 C<RadioButton>(form, "rdoGetDataByDates").Checked = true;
-                ui.Click(getData, () => grid.Rows.Count == 3);
+                ui.Click(getData, () => grid.Rows.Count == 1);
                 Assert.Equal("2 - 3 m", grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clmAddrString"].Value == "E0:00:00:00:00:03").Cells["clmSistanceString"].Value);
 
                 var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
                 ui.FileToChoose = file;
                 ui.Click(C<Button>(form, "buttonExport"), () => ui.Messages.Count == 1);
                 var lines = File.ReadAllLines(file);
-                Assert.Equal(4, lines.Length);
-                Assert.Contains("E0:00:00:00:00:03\t", lines[3] + lines[2] + lines[1]);
+                Assert.Equal(2, lines.Length);
+                Assert.Contains("E0:00:00:00:00:03\t", lines[1]);
 
                 ui.Click(C<Button>(form, "btnClear"), () => ui.Messages.Count == 2);
                 ui.Click(getData, () => grid.Rows.Count == 0);

@@ -71,7 +71,8 @@ namespace MidaVio.Tests
             using (var port = new SerialPort(portName, 115200) { ReadTimeout = 1000 })
             {
                 port.Open();
-                historyRows = Task.Run(() => CommandHandler.GetHistoryByDatesAsync(port, DateTime.Now.AddYears(-10), DateTime.Now.AddYears(1), false, CancellationToken.None)).Result.Length;
+                historyRows = Task.Run(() => CommandHandler.GetHistoryByDatesAsync(port, DateTime.Now.AddYears(-10), DateTime.Now.AddYears(1), false, CancellationToken.None)).Result.Length
+                    + Task.Run(() => CommandHandler.GetHistoryTodayAsync(port, false, CancellationToken.None)).Result.Length;
                 return CommandHandler.GetRTCBatteryVersionData(port);
             }
         }
