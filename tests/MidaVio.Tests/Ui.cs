@@ -12,8 +12,6 @@ namespace MidaVio.Tests
     {
         /// <summary>Texts of the message boxes answered so far.</summary>
         public List<string> Messages { get; } = new List<string>();
-        /// <summary>What the next dialogs answer (Yes also closes an OK box).</summary>
-        public DialogResult Answer { get; set; } = DialogResult.Yes;
         /// <summary>The file that the next file dialogs choose.</summary>
         public string FileToChoose { get; set; }
         /// <summary>Called once with each other dialog (a Form shown modally), which it must close.</summary>
@@ -30,7 +28,7 @@ namespace MidaVio.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         Messages.Add(Get<string>(form, "msgbox_text"));
-                        form.DialogResult = Answer;
+                        form.DialogResult = DialogResult.Yes; // also closes an OK box
                     }
                     else if (form.GetType().Name == "DialogForm")
                         ChooseFile(Get<FileDialog>(form, "owner"), FileToChoose);
