@@ -752,6 +752,7 @@ namespace MidaVio.WinForms
       if (_tagId == 0)
       {
         _ma.ErrorSerial = SetErrorForEmptyAttribute(_ma, _tagSerial, "Serial must have a Value.");
+        _ma.IsValidData = string.IsNullOrWhiteSpace(_ma.ErrorSerial);
         if (string.IsNullOrWhiteSpace(_ma.ErrorSerial))
         {
           if ((_db.Tags.Where(tagFilter => tagFilter.Serial == _tagSerial.ToUpper())).Any())
@@ -1538,7 +1539,7 @@ namespace MidaVio.WinForms
                 string _errorHolderId = null;
                 if (string.IsNullOrWhiteSpace(_errorUniqueCode))
                 {
-                  if ((_db.Holders.ToList().Where(holder => holder.UniqueCode == _uniqueCode)).Any())
+                  if ((_db.Holders.ToList().Concat(_db.Holders.Local).Where(holder => holder.UniqueCode == _uniqueCode)).Any())
                   {
                     _errorHolderId = "Holder Id" + _uniqueCode + " must be unique, the current Id is already used by another Holder.";
                   }

@@ -515,7 +515,7 @@ namespace MidaVio.Config
                 this.bindingSourceHistory.DataSource = null;
                 // A TimeoutException here is treated as "no records in range": the connection is
                 // kept and the clock restarted. Any other error disconnects.
-                ShowHistoryByDates(await CommandHandler.GetHistoryByDatesAsync(this.serialPortTag, start, end, false, _cts.Token));
+                ShowHistoryByDates(await CommandHandler.GetHistoryByDatesAsync(this.serialPortTag, start, end, true, _cts.Token));
                 ClockTimerStart();
             }
             catch (TimeoutException)

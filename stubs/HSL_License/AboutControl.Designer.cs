@@ -1,3 +1,4 @@
+// Stand-in for the designer part of the About/licence control of the maker's licence library, which cannot be had.
 namespace HSL_License.Winforms
 {
     partial class AboutControl

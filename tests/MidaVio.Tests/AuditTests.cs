@@ -11,6 +11,7 @@ using Xunit;
 
 namespace MidaVio.Tests
 {
+    [Collection("Database")]
     public class AuditTests
     {
         private static T C<T>(object owner, string name) => Ui.Get<T>(owner, name);

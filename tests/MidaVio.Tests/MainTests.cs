@@ -16,6 +16,7 @@ using Xunit;
 
 namespace MidaVio.Tests
 {
+    [Collection("Database")]
     public class MainTests
     {
         private static T C<T>(object owner, string name) => Ui.Get<T>(owner, name);
@@ -23,7 +24,7 @@ namespace MidaVio.Tests
         /// <summary>A new database holding the given holders; a holder with a serial has that tag assigned.</summary>
         public static void Seed(params (string code, string first, string last, string serial)[] holders)
         {
-            DatabaseTests.FreshDatabase();
+            TestDatabase.FreshDatabase();
             using (var db = new MidaVioContext())
             {
                 foreach (var (code, first, last, serial) in holders)
@@ -86,14 +87,15 @@ namespace MidaVio.Tests
         [Fact]
         public void FirstStartCreatesTheDatabaseAndChecksTheLicence()
         {
-            if (Directory.Exists(DatabaseTests.DbFolder))
-                Directory.Delete(DatabaseTests.DbFolder, true);
+            if (Directory.Exists(TestDatabase.DbFolder))
+                Directory.Delete(TestDatabase.DbFolder, true);
             using (var ui = new Ui())
             using (var main = Open())
             {
                 var status = C<Label>(main.AboutControl, "lblLicenseStatus");
                 Assert.True(Ui.Pump(() => status.Text != ""));
                 Assert.StartsWith("No valid license", status.Text);
+                Assert.True(File.Exists(Path.Combine(TestDatabase.DbFolder, "MidaVio.db")));
                 using (var db = new MidaVioContext())
                     Assert.Equal("DbCreated", db.Properties.Single().Key);
 
@@ -235,8 +237,9 @@ namespace MidaVio.Tests
                 }
                 using (var db = Db())
                 {
-                    Assert.Equal("E0:00:00:00:00:09", db.Holders.Single().TagName);
-                    Assert.Equal(EnumProvisionState.Open, db.Provisions.Single(p => p.ProvisionState == EnumProvisionState.Open).ProvisionState);
+                    var holder = db.Holders.Single();
+                    Assert.Equal("E0:00:00:00:00:09", holder.TagName);
+                    Assert.Equal(EnumProvisionState.Open, db.Provisions.Single(p => p.TagId == holder.HolderTag.TagId).ProvisionState);
                 }
             }
         }
@@ -323,13 +326,13 @@ namespace MidaVio.Tests
         {
             Seed(("H1", "Ann", "Lee", null));
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-            File.WriteAllLines(file, new[] { "First\tLast\tCode\tAddress\tEmail\tPhone", "Eve\tMoss\tH9\tHigh St 1\teve@example.com\t123", "", "No\tCode", "Dup\tCode\tH1" });
+            File.WriteAllLines(file, new[] { "First\tLast\tCode\tAddress\tEmail\tPhone", "Eve\tMoss\tH9\tHigh St 1\teve@example.com\t123", "Rex\tRoe\tH9", "", "No\tCode", "Dup\tCode\tH1" });
             using (var ui = new Ui { FileToChoose = file })
             using (var main = Open())
             {
                 ui.Click(C<Button>(main, "btnHolders"));
                 ui.Click(C<Button>(C<CtrlHolderManagement>(main, "ctrlHolderManagement"), "btnImport"), () => ui.Messages.Count == 2);
-                Assert.Equal("Holder must have a Code.\nHolder IdH1 must be unique, the current Id is already used by another Holder.\n", ui.Messages[1].Replace("\r", ""));
+                Assert.Equal("Holder IdH9 must be unique, the current Id is already used by another Holder.\nHolder must have a Code.\nHolder IdH1 must be unique, the current Id is already used by another Holder.\n", ui.Messages[1].Replace("\r", ""));
             }
             using (var db = Db())
             {
@@ -386,7 +389,7 @@ namespace MidaVio.Tests
                 {
                     var f = (FormEditTagDetails)d;
                     C<Button>(f, "btnOk").PerformClick();
-                    errors = f.ErrorSerial;
+                    errors = f.ErrorSerial + f.DialogResult;
                     foreach (var serial in new[] { "E0:00:00:00:00:0", "e0:00:00:00:00:02" })
                     {
                         f.Serial = serial;
@@ -397,7 +400,7 @@ namespace MidaVio.Tests
                     C<Button>(f, "btnOk").PerformClick();
                 };
                 ui.Click(C<Button>(C<CtrlTagManagement>(main, "ctrlTagManagement"), "btnAdd"), () => errors != null && !Application.OpenForms.OfType<FormEditTagDetails>().Any());
-                Assert.Equal("Serial must have a Value.|Serial Number must have the Format of YY:YY:YY:YY:YY:YY where Y is a Hexadecimal Character."
+                Assert.Equal("Serial must have a Value.None|Serial Number must have the Format of YY:YY:YY:YY:YY:YY where Y is a Hexadecimal Character."
                     + "|Serial must be unique, the current Serial is used in another Tag.", errors);
             }
             using (var db = Db())
@@ -509,7 +512,7 @@ namespace MidaVio.Tests
                 ui.Click(C<Button>(Step<Control>(main, "ctrlProvisionTagIsGoingToBeAssigned"), "btnNext"));
                 Step<Control>(main, "ctrlProvisionTagFinalOkStep");
                 ReadTagClock("/dev/ttyUSB0", out var historyRows);
-                Assert.Equal(4, historyRows);
+                Assert.Equal(6, historyRows);
             }
             using (var db = Db())
                 Assert.Equal("E0:00:00:00:00:01", db.Holders.Single(h => h.UniqueCode == "H3").TagName);
