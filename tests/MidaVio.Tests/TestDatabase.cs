@@ -18,7 +18,7 @@ namespace MidaVio.Tests
 
         public TestDatabase()
         {
-            // A run that ended early has left the user's folder aside and the tests' in its place.
+            // Where a run that ended early left the user's folder aside, that one stays and the folder here is the tests'.
             if (Directory.Exists(DbFolder) && !Directory.Exists(AsideFolder))
                 Directory.Move(DbFolder, AsideFolder);
         }
