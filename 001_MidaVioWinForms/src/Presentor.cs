@@ -679,7 +679,7 @@ namespace MidaVio.WinForms
       {
         _holder = _db.Holders.ToList().Where(hold => hold.HolderId == holderId).First();
       }
-      Tag _tag = _db.Tags.ToList().Where(tagFilter => tagFilter.Serial == tagName).FirstOrDefault();
+      Tag _tag = _db.Tags.ToList().Where(tagFilter => tagFilter.Serial == tagName.ToUpper()).FirstOrDefault();
       string _currentTagSerial = string.Empty;
       if (_holder != null && _holder.HolderTag != null)
       {
@@ -1786,7 +1786,13 @@ namespace MidaVio.WinForms
       if (DetectFirstTag(out _firstHardwareSerialIdDetected, out _firstHardwareSerialPortNameDetected))
       {
         (_currentProvisionControl as CtrlProvisionTagInspected).LabelErrorVisible = false;
-        if (_db.HolderTags.Where(ht => ht.Tag.Serial == _firstHardwareSerialIdDetected).Any())
+        // A lost or broken tag is refused here, as the holder form refuses it.
+        Tag _detectedTag = _db.Tags.Where(tag => tag.Serial == _firstHardwareSerialIdDetected).FirstOrDefault();
+        if (_detectedTag != null && (_detectedTag.TagState == EnumTagState.Lost || _detectedTag.TagState == EnumTagState.Broken))
+        {
+          MessageBox.Show("This Tag is " + _detectedTag.TagState.ToString().ToLower() + " so it cannot be assigned.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+        else if (_db.HolderTags.Where(ht => ht.Tag.Serial == _firstHardwareSerialIdDetected).Any())
         {
           OpenProvisionTagExistingHolderAssignmentDetailsEvent?.Invoke(sender, e);
         }

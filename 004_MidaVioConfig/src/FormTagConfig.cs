@@ -789,13 +789,14 @@ namespace MidaVio.Config
                 ClockTimerStop();
                 this._cts?.Dispose();
                 _cts = new CancellationTokenSource();
-                // A failure here only reports; the connection is kept.
+                // A failure here reports and restarts the clock; the connection is kept.
                 await CommandHandler.SetRTCAsync(this.serialPortTag, this._cts.Token);
                 ClockTimerStart();
                 ShowInfoDialog(Properties.Resources.ClockAppliedString);
             }
             catch (Exception)
             {
+                ClockTimerStart();
                 ShowErrorDialog(string.Format(Properties.Resources.FailedToUpdateRTCString, Environment.NewLine + Environment.NewLine));
             }
             finally
@@ -823,11 +824,11 @@ namespace MidaVio.Config
             }
         }
 
-        private async void TimerGetRTC_Tick(object sender, EventArgs e)
+        private void TimerGetRTC_Tick(object sender, EventArgs e)
         {
-            // The timer is stopped while the tick awaits the serial read, so a slow reply cannot
-            // overlap the next tick. It is restarted only at the end; after a failed read,
-            // Disconnect leaves it stopped.
+            // The tag is read without awaiting, so no click, command or close can run on the UI
+            // thread while the read holds the port. The timer is stopped meanwhile and restarted
+            // only at the end; after a failed read, Disconnect leaves it stopped.
             ClockTimerStop();
             var now = DateTime.Now;
 
@@ -838,7 +839,7 @@ namespace MidaVio.Config
             {
                 try
                 {
-                    _rtcBatteryVersionData = await CommandHandler.GetRTCBatteryVersionDataAsync(this.serialPortTag, this._cts.Token);
+                    _rtcBatteryVersionData = CommandHandler.GetRTCBatteryVersionData(this.serialPortTag);
                 }
                 catch
                 {
@@ -968,8 +969,16 @@ namespace MidaVio.Config
             this._cts?.Dispose();
             _cts = new CancellationTokenSource();
             this.bindingSourceHistory.DataSource = null;
-            await CommandHandler.ClearAllHistoryDataAsync(this.serialPortTag, this._cts.Token);
-            ClockTimerStart();
+            try
+            {
+                await CommandHandler.ClearAllHistoryDataAsync(this.serialPortTag, this._cts.Token);
+                ClockTimerStart();
+            }
+            catch (Exception)
+            {
+                Disconnect();
+                ShowErrorDialog(string.Format(Properties.Resources.UnexpectedDisconnection, Environment.NewLine + Environment.NewLine));
+            }
         }
 
         private void ButtonRefresh_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@ Opens a pseudo-terminal pair in raw mode, links the slave to the port name it is
 and answers the tag's serial protocol, as MidaVio.IO (003_MidaVioIO) speaks it, from its own state, which a JSON
 file gives at start: usage  tagsim.py PORT STATE.json
 """
-import datetime, json, os, pty, select, signal, struct, sys, tty
+import datetime, json, os, pty, select, signal, struct, sys, time, tty
 
 HEADER = 0x45
 # ConfigData2 on the wire: name, struct format; times are two bytes ("mm:ss" or "hh:mm" in the state file).
@@ -42,6 +42,8 @@ class Tag:
         self.battery = state.get("battery", 3.0)
         self.test_rssi = state.get("test_rssi", -60)
         self.test_ok = state.get("test_ok", True)
+        self.hears = state.get("hears")  # as a golden: the DUT address (shown form) its radio test must name
+        self.stall = state.get("stall", 0)  # seconds between a reply's first 4 bytes and the rest
         self.asleep = False
         self.clock_offset = datetime.timedelta(0)
         values = []
@@ -118,7 +120,8 @@ class Tag:
             self.history = [r for r in self.history if (r["when"].date() == today) != (code == 0x68)]
             return frame(code, bytes(self.version))
         elif code in (0xA5, 0x2E):
-            return frame(code, bytes([0x13 if self.test_ok else 0x00]))
+            heard = code == 0xA5 or self.hears is None or data[1:7] == bytes.fromhex(self.hears.replace(":", ""))
+            return frame(code, bytes([0x13 if self.test_ok and heard else 0x00]))
         elif code == 0x1B:
             return frame(code, struct.pack("<b", self.test_rssi))
         elif code == 0x7A:
@@ -157,6 +160,10 @@ def main():
                     break
                 reply = tag.handle(buf[1], buf[4:4 + length])
                 buf = buf[5 + length:]
+                if reply and tag.stall:
+                    os.write(master, reply[:4])
+                    time.sleep(tag.stall)
+                    reply = reply[4:]
                 if reply:
                     os.write(master, reply)
     finally:

@@ -80,6 +80,8 @@ namespace MidaVio.Tests
                     Assert.Equal(new[] { "E0:00:00:00:00:09  " + Day(-1), "E0:00:00:00:00:02 Bob Stone " + Day(0), "E0:00:00:00:00:03 Cy Dee " + Day(-2) },
                         Rows(audit.ListDataContactInfo).OrderBy(r => r.Substring(18, 1)).ToArray());
                 }
+                Assert.Equal(new[] { "00:01:00", "00:02:00", "00:05:00" },
+                    ((System.Collections.IEnumerable)audit.ListDataContactInfo).Cast<ContactBetweenTagsDataEntity>().Select(c => c.ContactDuration.ToString()).OrderBy(d => d));
 
                 ui.Click(C<Button>(audit, "btnExport"), () => ui.Messages.Count == 3);
                 Assert.Equal("Export Finished Successfully.", ui.Messages[2]);
@@ -124,6 +126,10 @@ namespace MidaVio.Tests
                 Assert.Equal(new[] { "Ann Lee True", "Dan Ray False" }, Rows(holders));
                 Assert.Equal(new[] { "E0:00:00:00:00:02 Bob Stone " + Day(-30), "E0:00:00:00:00:09  " + Day(-25) }, Rows(model.LoadContactsInfoForInspectedHolder(holders[0])).OrderBy(r => r).ToArray());
                 Assert.Equal(new[] { "E0:00:00:00:00:03 Cy Dee " + Day(-10) }, Rows(model.LoadContactsInfoForInspectedHolder(holders[1])));
+
+                var export = System.Threading.Tasks.Task.Run(() => model.Export(out _, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "audit.txt")));
+                Assert.True(export.Wait(5000), "an export to a folder that does not exist must end");
+                Assert.False(export.Result);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace MidaVio.Tests
         public void ConnectShowsTheTagAndDisconnectResetsTheView()
         {
             using (var ui = new Ui())
-            using (new SimulatedTag(0, "config.json"))
+            using (new SimulatedTag(0, "stalling.json"))
             using (var form = Open(ui))
             {
                 Connect(ui, form);
@@ -64,6 +64,15 @@ namespace MidaVio.Tests
                 Connect(ui, form);
                 Assert.Equal("E0:00:00:00:00:01", C<TextBox>(form, "textBoxTagId").Text);
                 Assert.Empty(ui.Messages);
+
+                // A clock tick that reads the tag is over before Disconnect can be clicked.
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(FormTagConfig).GetField("_rtcBatteryVersionData", flags).SetValue(form, null);
+                typeof(FormTagConfig).GetMethod("TimerGetRTC_Tick", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                ui.Click(C<Button>(form, "buttonConnect"), () => C<Button>(form, "buttonConnect").Text == "Connect");
+                Ui.Pump();
+                Assert.Empty(ui.Messages);
+                Assert.False(C<Timer>(form, "timerGetRTC").Enabled);
             }
         }
 
@@ -109,7 +118,7 @@ namespace MidaVio.Tests
         public void ApplyTimeSetsTheTagsClockAndTheViewFollowsIt()
         {
             using (var ui = new Ui())
-            using (var tag = new SimulatedTag(0, "config.json"))
+            using (var tag = new SimulatedTag(0, "stalling.json"))
             {
                 using (var port = new SerialPort(tag.PortName, 115200))
                 {
@@ -180,6 +189,18 @@ namespace MidaVio.Tests
                 tag.Dispose();
                 Assert.True(Ui.Pump(() => C<Button>(form, "buttonConnect").Text == "Connect"));
                 Assert.Contains("stopped answering", ui.Messages.Single());
+
+                // Clearing the history of a tag that no longer answers disconnects it too.
+                using (var again = new SimulatedTag(0, "config.json"))
+                {
+                    ui.Click(C<Button>(form, "buttonScan"));
+                    Connect(ui, form);
+                    C<Timer>(form, "timerGetRTC").Stop();
+                    again.Dispose();
+                    C<TabControl>(form, "tabControlMain").SelectedTab = C<TabPage>(form, "tabPageContactHistory");
+                    ui.Click(C<Button>(form, "btnClear"), () => C<Button>(form, "buttonConnect").Text == "Connect");
+                    Assert.Contains("stopped answering", ui.Messages.Last());
+                }
             }
         }
 

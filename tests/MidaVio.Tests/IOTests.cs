@@ -36,6 +36,14 @@ namespace MidaVio.Tests
                 }
                 Assert.Equal(2, raised);
                 Assert.Equal("/dev/ttyUSB1", detector.Tags.Single().PortName);
+
+                // Stopped from its own event, in the middle of a timer scan, it polls no more.
+                detector.Start();
+                detector.DetectedEvent += (s, e) => detector.Stop();
+                using (new SimulatedTag(0, "dut.json"))
+                    Assert.True(SpinWait.SpinUntil(() => raised == 4, 3000));
+                Thread.Sleep(1500);
+                Assert.Equal(4, raised);
             }
         }
 

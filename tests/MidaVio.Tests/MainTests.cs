@@ -267,10 +267,13 @@ namespace MidaVio.Tests
                     C<Button>(f, "btnTag").PerformClick();
                     C<Button>(f, "btnOk").PerformClick();
                     error = f.ErrorTagSerial;
+                    f.TagSerial = "e0:00:00:00:00:01";
+                    C<Button>(f, "btnOk").PerformClick();
+                    error += "|" + f.ErrorTagSerial;
                     C<Button>(f, "btnCancel").PerformClick();
                 };
                 ui.Click(C<Button>(holders, "btnEdit"), () => error != null);
-                Assert.Equal("This Tag is lost so it cannot be assigned.", error);
+                Assert.Equal("This Tag is lost so it cannot be assigned.|This Tag is lost so it cannot be assigned.", error);
 
                 Select(holders, h => ((Holder)h).UniqueCode == "H1");
                 error = null;
@@ -522,6 +525,12 @@ namespace MidaVio.Tests
         public void MergeDataExportsAndImportsIntoAnotherDatabase()
         {
             Seed(("H1", "Ann", "Lee", "E0:00:00:00:00:01"), ("H2", "Bob", "Stone", null));
+            using (var db = Db())
+            {
+                db.Provisions.Add(new Provision { HolderId = db.Holders.Single(h => h.UniqueCode == "H1").HolderId, TagId = db.Tags.Single().TagId, Created = DateTime.Now.AddDays(-30),
+                    Closed = DateTime.Now.AddDays(-20), ProvisionState = EnumProvisionState.Closed, CloseProvisionType = EnumCloseProvisionType.ReturnedNormally });
+                db.SaveChanges();
+            }
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             using (var ui = new Ui { FileToChoose = file })
             using (var main = Open())
@@ -530,7 +539,13 @@ namespace MidaVio.Tests
                 ui.Click(C<Button>(C<Control>(main, "ctrlMergeData"), "btnExport"), () => ui.Messages.Count == 1);
                 Assert.Equal("Export Finished Successfully.", ui.Messages[0]);
             }
-            Seed(("H3", "Cy", "Dee", null));
+            // Here Cy has held the tag since before Ann's newer holding in the file.
+            Seed(("H1", "Ann", "Lee", null), ("H3", "Cy", "Dee", "E0:00:00:00:00:01"));
+            using (var db = new MidaVioContext())
+            {
+                db.Provisions.Single().Created = DateTime.Now.AddDays(-15);
+                db.SaveChanges();
+            }
             using (var ui = new Ui { FileToChoose = file })
             using (var main = Open())
             {
@@ -543,7 +558,9 @@ namespace MidaVio.Tests
             {
                 Assert.Equal("H1 H2 H3", string.Join(" ", db.Holders.OrderBy(h => h.UniqueCode).Select(h => h.UniqueCode)));
                 Assert.Equal("E0:00:00:00:00:01", db.Holders.Single(h => h.UniqueCode == "H1").TagName);
-                Assert.Equal(EnumProvisionState.Open, db.Provisions.Single().ProvisionState);
+                Assert.Null(db.Holders.Single(h => h.UniqueCode == "H3").HolderTag);
+                Assert.Equal(new[] { EnumProvisionState.Closed, EnumProvisionState.Open },
+                    db.Provisions.Where(p => p.Holder.UniqueCode == "H1").OrderBy(p => p.Created).Select(p => p.ProvisionState).ToArray());
             }
         }
     }

@@ -18,6 +18,7 @@ namespace MidaVio.Tests
             Assert.Equal(0x75, parsed.Code);
             Assert.Equal(new byte[] { 1, 2, 3 }, parsed.Data);
             Assert.ThrowsAny<Exception>(() => new MidaVioMessage(new MemoryStream(new byte[] { 0x44, 0x75, 0, 0 })));
+            Assert.Throws<EndOfStreamException>(() => new MidaVioMessage(new MemoryStream(msg.MessageBytes.Take(5).ToArray())));
         }
 
         public static byte[] ConfigBytes()
@@ -109,15 +110,15 @@ namespace MidaVio.Tests
             var other = new byte[] { 0xC6, 0xC5, 0xC4, 0xC3, 0xC2, 0xC1 };
             var payload = new byte[] { 1 }
                 .Concat(TagB).Concat(new byte[] { 0, 0, 9, 30, 1, unchecked((byte)-90) })
-                .Concat(other).Concat(new byte[] { 0, 0, 10, 0, 5, unchecked((byte)-70) })
-                .Concat(TagB).Concat(new byte[] { 0, 0, 11, 40, 2, unchecked((byte)-84) }).ToArray();
+                .Concat(other).Concat(new byte[] { 0, 0, 10, 0, 50, unchecked((byte)-70) })
+                .Concat(TagB).Concat(new byte[] { 0, 0, 11, 40, 59, unchecked((byte)-84) }).ToArray();
 
             var rows = HistoryReport.GetCompressedHistoryReportsOfToday(HistoryReport.FromBytesToday(payload, 1, true));
             Assert.Equal(new[] { "B1:B2:B3:B4:B5:B6", "C1:C2:C3:C4:C5:C6" }, rows.Select(r => r.AddrString));
-            Assert.Equal("04:10", rows[0].Duration);
+            Assert.Equal("01:01:10", rows[0].Duration);
             Assert.Equal("-84", rows[0].Rssi);
             Assert.Equal(EnumDistance.Between1And2Meters, rows[0].Distance);
-            Assert.Equal("05:00", rows[1].Duration);
+            Assert.Equal("00:50:00", rows[1].Duration);
             Assert.Empty(HistoryReport.GetCompressedHistoryReportsOfToday(new HistoryReport[0]));
         }
 

@@ -59,9 +59,9 @@ namespace MidaVio.WinForms.Inspection_Management
 					th.ContactTagSerial = historyReportEntity.AddrString;
 					th.StartDateTime = historyReportEntity.ContactDate;
 					TimeSpan newTimeSpan;
-					// A duration that does not parse as hours and minutes, such as "01:30", leaves
-					// the default TimeSpan of zero.
-					TimeSpan.TryParseExact(historyReportEntity.Duration, "hh\\:mm", null, out newTimeSpan);
+					// A record's duration is minutes and seconds, a today total [d.]hh:mm:ss; any
+					// other text leaves the default TimeSpan of zero.
+					TimeSpan.TryParseExact(historyReportEntity.Duration, new[] { "mm\\:ss", "c" }, null, out newTimeSpan);
 					th.Duration = newTimeSpan;
 					th.RSSI = historyReportEntity.Rssi;
 					th.DistanceString = historyReportEntity.DistanceString;
@@ -319,9 +319,10 @@ namespace MidaVio.WinForms.Inspection_Management
 					});
 				});
 				bool success = false;
+				int attempts = 0;
 
-				// An IOException is retried at once until the write succeeds. Any other error ends
-				// the export through the outer catch.
+				// An IOException is retried twice, after a short pause. The third one, or any other
+				// error, ends the export through the outer catch.
 				while (!success)
 				{
 					try
@@ -329,9 +330,10 @@ namespace MidaVio.WinForms.Inspection_Management
 						File.AppendAllLines(fileName, linesWithSeparator);
 						success = true;
 					}
-					catch (IOException)
+					catch (IOException) when (++attempts < 3)
 					{
 						success = false;
+						System.Threading.Thread.Sleep(200);
 					}
 				}
 			}

@@ -145,11 +145,12 @@ namespace MidaVio.WinForms.MergeData
                 Tag tagRemote = listTags.Where(tagRem => tagRem.TagId == provRemote.TagId).FirstOrDefault();
                 Tag tagLocal = _db.Tags.Where(tagLoc => tagLoc.Serial == tagRemote.Serial).FirstOrDefault();
 
-                // The matching local provision is the one for the same holder and tag pair. Its
-                // opening fields are set only when it is created, while its closing fields and
-                // state always take the file's values.
+                // The matching local provision is the one for the same holder and tag pair, created
+                // at the same time (the file keeps milliseconds). Its opening fields are set only
+                // when it is created, while its closing fields and state always take the file's values.
                 var provLocal = _db.Provisions
-                    .Where(provLoc => provLoc.HolderId == holderLocal.HolderId && provLoc.TagId == tagLocal.TagId)
+                    .Where(provLoc => provLoc.HolderId == holderLocal.HolderId && provLoc.TagId == tagLocal.TagId
+                        && provLoc.Created > provRemote.Created.AddMilliseconds(-1) && provLoc.Created < provRemote.Created.AddMilliseconds(1))
                     .FirstOrDefault();
 
                 if (provLocal == null)
@@ -247,6 +248,10 @@ namespace MidaVio.WinForms.MergeData
                                 if (htagLocal != null)
                                 {
                                     _db.HolderTags.Remove(htagLocal);
+                                    // The tag moves to the file's holder, not back to the local one.
+                                    holderLocal = _db.Holders
+                                        .Where(holdLoc => holdLoc.UniqueCode == holderRemote.UniqueCode)
+                                        .FirstOrDefault();
                                 }
 
                                 var newTagHolder = new HolderTag();
@@ -366,8 +371,9 @@ namespace MidaVio.WinForms.MergeData
         void AppendListOfLinesToFile(string outputFilePath, List<string> linesWithSeparator)
         {
             bool fileReadyToAppend = false;
-            // Retries with no limit or pause while the file raises IOException. Other exceptions
-            // go up to Export.
+            int attempts = 0;
+            // Retries twice, after a short pause, while the file raises IOException. The third
+            // one, and other exceptions, go up to Export.
             while (!fileReadyToAppend)
             {
                 try
@@ -375,9 +381,10 @@ namespace MidaVio.WinForms.MergeData
                     File.AppendAllLines(outputFilePath, linesWithSeparator);
                     fileReadyToAppend = true;
                 }
-                catch (IOException)
+                catch (IOException) when (++attempts < 3)
                 {
                     fileReadyToAppend = false;
+                    System.Threading.Thread.Sleep(200);
                 }
             }
         }

@@ -222,7 +222,7 @@ namespace MidaVio.IO.Command
                 ms.Write(new byte[] { (byte)MidaVioMessage.Header, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
                 var bytes = new byte[length + 1];
                 // A single read may return fewer bytes than requested; the message parser then
-                // leaves the rest zeroed.
+                // throws EndOfStreamException.
                 var read = await port.BaseStream.ReadAsync(bytes, 0, bytes.Length, ct);
                 await ms.WriteAsync(bytes, 0, read, ct);
                 await ms.FlushAsync();
@@ -261,8 +261,11 @@ namespace MidaVio.IO.Command
             {
                 ms.Write(new byte[] { MidaVioMessage.Header, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
                 var bytes = new byte[length + 1];
-                // Relies on the port's read timeout; a short read yields a partly zeroed payload.
-                var read = port.Read(bytes, 0, bytes.Length);
+                // Reads until the payload and checksum are in; each read waits up to the port's
+                // read timeout and throws TimeoutException when nothing more comes.
+                var read = 0;
+                while (read < bytes.Length)
+                    read += port.Read(bytes, read, bytes.Length - read);
                 ms.Write(bytes, 0, read);
                 ms.Flush();
                 ms.Position = 0;

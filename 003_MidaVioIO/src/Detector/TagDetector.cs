@@ -16,6 +16,7 @@ namespace MidaVio.IO.Detector
     {
         private const int PollingIntervalMsDefault = 500;
         private readonly System.Timers.Timer _pollTimer;
+        private bool _polling;
 
         public event EventHandler DetectedEvent;
 
@@ -30,17 +31,25 @@ namespace MidaVio.IO.Detector
         public void Start()
         {
             DetectTags();
-            _pollTimer.Start();
+            lock (_pollTimer)
+            {
+                _polling = true;
+                _pollTimer.Start();
+            }
         }
 
         public void Stop()
         {
-            _pollTimer.Stop();
+            lock (_pollTimer)
+            {
+                _polling = false;
+                _pollTimer.Stop();
+            }
         }
 
         /// <summary>
         /// The timer is stopped during the scan so that slow port probes never overlap. The finally
-        /// block restarts it even if detection throws.
+        /// block restarts it even if detection throws, unless Stop or Dispose came during the scan.
         /// </summary>
         private void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -53,7 +62,11 @@ namespace MidaVio.IO.Detector
             }
             finally
             {
-                timer.Start();
+                lock (_pollTimer)
+                {
+                    if (_polling)
+                        timer.Start();
+                }
             }
         }
 
@@ -163,7 +176,7 @@ namespace MidaVio.IO.Detector
 
         public void Dispose()
         {
-            _pollTimer.Stop();
+            Stop();
             _pollTimer.Dispose();
         }
     }

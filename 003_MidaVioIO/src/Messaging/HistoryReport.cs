@@ -260,9 +260,9 @@ namespace MidaVio.IO.Messaging
 
         private static void AddHistorySeparateValuesOfOneEntityToHistoryList(ref List<HistoryReport> lstHistoryReports, int rssiShortestDistance, EnumDistance shortestDistanceEnum, TimeSpan totalMeetingTime, string serialId)
         {
-            // The result row is dated today; the summed time is formatted as hh:mm, so totals of
-            // 24 hours or more lose the day part.
-            HistoryReport historyReport = new HistoryReport(DateTime.Now.Date, serialId, totalMeetingTime.ToString(@"hh\:mm"), rssiShortestDistance.ToString(), shortestDistanceEnum);
+            // The result row is dated today; the summed time is formatted as [d.]hh:mm:ss, so no
+            // part of a long total is lost.
+            HistoryReport historyReport = new HistoryReport(DateTime.Now.Date, serialId, totalMeetingTime.ToString("c"), rssiShortestDistance.ToString(), shortestDistanceEnum);
             lstHistoryReports.Add(historyReport);
         }
 
@@ -290,9 +290,9 @@ namespace MidaVio.IO.Messaging
             shortestDistanceEnum = (EnumDistance)Math.Min((int)shortestDistanceEnum, (int)shortestDistanceEnumCurrent); //Calculate shorter distance with enum
 
             TimeSpan totalMeetingTimeCurrentSpan;
-            // Durations are parsed as hh:mm; the "mm:ss" strings from contact rows therefore count
-            // minutes as hours. If parsing fails, the result is TimeSpan.Zero.
-            TimeSpan.TryParseExact(totalMeetingTimeCurrent, @"hh\:mm", null, out totalMeetingTimeCurrentSpan);
+            // Durations are parsed as the "mm:ss" strings of contact rows. If parsing fails, the
+            // result is TimeSpan.Zero.
+            TimeSpan.TryParseExact(totalMeetingTimeCurrent, @"mm\:ss", null, out totalMeetingTimeCurrentSpan);
             if (totalMeetingTimeCurrentSpan == TimeSpan.MinValue)
             {
                 totalMeetingTimeCurrentSpan = TimeSpan.Zero;

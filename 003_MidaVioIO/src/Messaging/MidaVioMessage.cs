@@ -70,11 +70,24 @@ namespace MidaVio.IO.Messaging
             Code = (byte)temp;
             byte[] lenbytes = new byte[2];
 
-            // A short read is not detected, so any unread part of Data stays zero.
-            s.Read(lenbytes, 0, 2);
+            // A read may return fewer bytes than asked for, so each part is read until it is
+            // complete; a stream that ends first throws.
+            ReadAll(s, lenbytes, "length");
             var len = BitConverter.ToUInt16(lenbytes, 0);
             Data = new byte[len];
-            s.Read(Data, 0, len);
+            ReadAll(s, Data, "data");
+        }
+
+        private static void ReadAll(Stream s, byte[] buffer, string part)
+        {
+            for (int read = 0, n; read < buffer.Length; read += n)
+            {
+                n = s.Read(buffer, read, buffer.Length - read);
+                if (n <= 0)
+                {
+                    throw new EndOfStreamException("End of stream while reading " + part + " from MidaVioMessage");
+                }
+            }
         }
 
         private void Serialize(BinaryWriter bw)

@@ -85,10 +85,9 @@ namespace MidaVio.IO.Test
 
                 // Send TEST_RX to golden
                 eventHandler?.Invoke(this, new ProgressEventArgs("Sending START_TEST_MODE_RX to Golden"));
-                // This blocking path passes the address in the byte order returned by the DUT.
-                // DoTestAsync reverses it first, so the two paths send different payloads to the
-                // golden.
-                var startTestGoldenData = new StartTestGoldenData(_waitForTestResult, configDataDUT.Addr);
+                // The address is reversed, as in DoTestAsync, so the golden gets the same payload
+                // from both paths.
+                var startTestGoldenData = new StartTestGoldenData(_waitForTestResult, configDataDUT.Addr.Reverse().ToArray());
                 data = startTestGoldenData.ToBytes();
 
                 Send(_goldenPort, (byte)EnumCommandCode.StartTestModeRX, data);
@@ -440,8 +439,8 @@ namespace MidaVio.IO.Test
         /// <summary>
         /// Skips bytes until the header byte appears, then waits for code plus 2 length bytes,
         /// then for length data bytes plus 1 more. The extra byte is left for MidaVioMessage to
-        /// parse. The waits after the first byte have no timeout, so a truncated frame hangs the
-        /// caller.
+        /// parse. The waits after the first byte end with TimeoutException after the port's read
+        /// timeout, as in CommandHandler, so a truncated frame does not hang the caller.
         /// </summary>
         private static MidaVioMessage Receive(SerialPort port)
         {
@@ -456,8 +455,11 @@ namespace MidaVio.IO.Test
                 Thread.Sleep(50);
             }
 
+            DateTime timeout = DateTime.Now;
             while (port.BytesToRead < 3)
             {
+                if (port.ReadTimeout > 0 && timeout.AddMilliseconds(port.ReadTimeout) < DateTime.Now)
+                    throw new TimeoutException("Timeout while reading from serial port");
                 Thread.Sleep(50);
             }
 
@@ -472,6 +474,8 @@ namespace MidaVio.IO.Test
 
             while (port.BytesToRead < length + 1)
             {
+                if (port.ReadTimeout > 0 && timeout.AddMilliseconds(port.ReadTimeout) < DateTime.Now)
+                    throw new TimeoutException("Timeout while reading from serial port");
                 Thread.Sleep(50);
             }
 
