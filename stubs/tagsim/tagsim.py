@@ -43,7 +43,7 @@ class Tag:
         self.test_rssi = state.get("test_rssi", -60)
         self.test_ok = state.get("test_ok", True)
         self.hears = state.get("hears")  # as a golden: the DUT address (shown form) its radio test must name
-        self.stall = state.get("stall", 0)  # seconds between a reply's first 4 bytes and the rest
+        self.stall = state.get("stall", 0)  # seconds between the first half of a reply and the rest
         self.asleep = False
         self.clock_offset = datetime.timedelta(0)
         values = []
@@ -161,9 +161,9 @@ def main():
                 reply = tag.handle(buf[1], buf[4:4 + length])
                 buf = buf[5 + length:]
                 if reply and tag.stall:
-                    os.write(master, reply[:4])
+                    os.write(master, reply[:len(reply) // 2])
                     time.sleep(tag.stall)
-                    reply = reply[4:]
+                    reply = reply[len(reply) // 2:]
                 if reply:
                     os.write(master, reply)
     finally:

@@ -524,13 +524,18 @@ namespace MidaVio.Tests
         [Fact]
         public void MergeDataExportsAndImportsIntoAnotherDatabase()
         {
-            Seed(("H1", "Ann", "Lee", "E0:00:00:00:00:01"), ("H2", "Bob", "Stone", null));
-            using (var db = Db())
+            var annStarted = DateTime.Now.AddDays(-30);
+            void AddAnnsFirstHolding(DateTime? closed)
             {
-                db.Provisions.Add(new Provision { HolderId = db.Holders.Single(h => h.UniqueCode == "H1").HolderId, TagId = db.Tags.Single().TagId, Created = DateTime.Now.AddDays(-30),
-                    Closed = DateTime.Now.AddDays(-20), ProvisionState = EnumProvisionState.Closed, CloseProvisionType = EnumCloseProvisionType.ReturnedNormally });
-                db.SaveChanges();
+                using (var db = Db())
+                {
+                    db.Provisions.Add(new Provision { HolderId = db.Holders.Single(h => h.UniqueCode == "H1").HolderId, TagId = db.Tags.Single().TagId, Created = annStarted,
+                        Closed = closed, ProvisionState = closed == null ? EnumProvisionState.Open : EnumProvisionState.Closed });
+                    db.SaveChanges();
+                }
             }
+            Seed(("H1", "Ann", "Lee", "E0:00:00:00:00:01"), ("H2", "Bob", "Stone", null));
+            AddAnnsFirstHolding(DateTime.Now.AddDays(-20));
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             using (var ui = new Ui { FileToChoose = file })
             using (var main = Open())
@@ -539,13 +544,15 @@ namespace MidaVio.Tests
                 ui.Click(C<Button>(C<Control>(main, "ctrlMergeData"), "btnExport"), () => ui.Messages.Count == 1);
                 Assert.Equal("Export Finished Successfully.", ui.Messages[0]);
             }
-            // Here Cy has held the tag since before Ann's newer holding in the file.
+            // Here Cy has held the tag since before Ann's newer holding in the file, and Ann's first holding came in
+            // from an earlier file, while it was still open.
             Seed(("H1", "Ann", "Lee", null), ("H3", "Cy", "Dee", "E0:00:00:00:00:01"));
             using (var db = new MidaVioContext())
             {
                 db.Provisions.Single().Created = DateTime.Now.AddDays(-15);
                 db.SaveChanges();
             }
+            AddAnnsFirstHolding(null);
             using (var ui = new Ui { FileToChoose = file })
             using (var main = Open())
             {
