@@ -2027,7 +2027,7 @@ namespace MidaVio.WinForms
     /// </summary>
     private bool TrySetTagRTC(string portName, DateTime date, bool deleteTagHistory)
     {
-      using (var port = new System.IO.Ports.SerialPort() { PortName = portName, BaudRate = 115200, ReadTimeout = 1000, WriteTimeout = 1000 })
+      using (var port = new System.IO.Ports.SerialPort() { BaudRate = 115200, ReadTimeout = 1000, WriteTimeout = 1000 })
       {
         try
         {

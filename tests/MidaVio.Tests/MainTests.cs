@@ -270,10 +270,14 @@ namespace MidaVio.Tests
                     f.TagSerial = "e0:00:00:00:00:01";
                     C<Button>(f, "btnOk").PerformClick();
                     error += "|" + f.ErrorTagSerial;
+                    f.TagSerial = "E0:00:00:00:00:05";
+                    f.RadioButtonProvideNormal = true;
+                    C<Button>(f, "btnOk").PerformClick();
                     C<Button>(f, "btnCancel").PerformClick();
                 };
-                ui.Click(C<Button>(holders, "btnEdit"), () => error != null);
+                ui.Click(C<Button>(holders, "btnEdit"), () => error != null && ui.Messages.Count == 1);
                 Assert.Equal("This Tag is lost so it cannot be assigned.|This Tag is lost so it cannot be assigned.", error);
+                Assert.StartsWith("Failed to set Tag RTC.", ui.Messages.Single());
 
                 Select(holders, h => ((Holder)h).UniqueCode == "H1");
                 error = null;
@@ -290,7 +294,10 @@ namespace MidaVio.Tests
                 Assert.Equal("The Return Reason must be chosen.", error);
             }
             using (var db = Db())
+            {
                 Assert.Equal("E0:00:00:00:00:01", db.Holders.Single(h => h.UniqueCode == "H1").TagName);
+                Assert.Null(db.Holders.Single(h => h.UniqueCode == "H2").HolderTag);
+            }
         }
 
         [Fact]
