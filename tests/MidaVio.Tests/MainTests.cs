@@ -270,13 +270,21 @@ namespace MidaVio.Tests
                     f.TagSerial = "e0:00:00:00:00:01";
                     C<Button>(f, "btnOk").PerformClick();
                     error += "|" + f.ErrorTagSerial;
+                    C<Button>(f, "btnCancel").PerformClick();
+                };
+                ui.Click(C<Button>(holders, "btnEdit"), () => error != null);
+                Assert.Equal("This Tag is lost so it cannot be assigned.|This Tag is lost so it cannot be assigned.", error);
+
+                // A serial typed in, with no tag detected, cannot have the tag's clock written.
+                ui.OnDialog = d =>
+                {
+                    var f = (FormEditHolderDetails)d;
                     f.TagSerial = "E0:00:00:00:00:05";
                     f.RadioButtonProvideNormal = true;
                     C<Button>(f, "btnOk").PerformClick();
                     C<Button>(f, "btnCancel").PerformClick();
                 };
-                ui.Click(C<Button>(holders, "btnEdit"), () => error != null && ui.Messages.Count == 1);
-                Assert.Equal("This Tag is lost so it cannot be assigned.|This Tag is lost so it cannot be assigned.", error);
+                ui.Click(C<Button>(holders, "btnEdit"), () => ui.Messages.Count == 1);
                 Assert.StartsWith("Failed to set Tag RTC.", ui.Messages.Single());
 
                 Select(holders, h => ((Holder)h).UniqueCode == "H1");
