@@ -337,7 +337,7 @@ namespace MidaVio.Config
             // 
             this.clmDuration.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.clmDuration.DataPropertyName = "Duration";
-            this.clmDuration.HeaderText = "Duration (hh:mm)";
+            this.clmDuration.HeaderText = "Duration (mm:ss)";
             this.clmDuration.Name = "clmDuration";
             this.clmDuration.ReadOnly = true;
             this.clmDuration.Width = 117;
