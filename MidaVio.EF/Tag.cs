@@ -38,7 +38,7 @@ namespace MidaVio.EF
                 if(HolderTag != null)
                 {
                     // Assumes the link's Holder was loaded too; if it was not, this throws.
-                    return HolderTag!.Holder!.FirstName + " " + HolderTag!.Holder!.LastName;
+                    return HolderTag.Holder!.FirstName + " " + HolderTag.Holder!.LastName;
                 }
 
                 return string.Empty;
