@@ -608,7 +608,7 @@ namespace MidaVio.Config
 				if (setAddr)
 					switch (i.AddrString)
 					{ 
-						case "GotoIdel":
+						case "GotoIdle":
 							i.AddrString = Properties.Resources.GotoIdel;
 							break;
 

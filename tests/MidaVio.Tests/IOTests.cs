@@ -61,7 +61,7 @@ namespace MidaVio.Tests
                 Assert.Equal(2.9, result.BatteryLevel, 2);
 
                 Assert.True(handler.DoTest(out var addr));
-                var blocking = handler.GetTestReults(addr);
+                var blocking = handler.GetTestResults(addr);
                 Assert.Equal("D0:00:00:00:00:01 -61", blocking.Id + " " + blocking.Rssi);
             }
         }
@@ -82,7 +82,7 @@ namespace MidaVio.Tests
                 Assert.False(handler.DoTest(out var addr));
                 Assert.Equal("D0:00:00:00:00:03", addr);
                 Assert.Contains(messages, m => m.Contains("START_TEST_MODE_TX from DUT failed"));
-                handler.GetTestReults(addr);
+                handler.GetTestResults(addr);
             }
             using (new SimulatedTag(1, "golden.json"))
             {

@@ -75,7 +75,7 @@ namespace MidaVio.IO.Command
 
         #region HistoryReport
 
-        public static async Task<HistoryReport[]> GetHistoryByDatesAsync(SerialPort port, DateTime start, DateTime end, bool exludeEvents, CancellationToken ct)
+        public static async Task<HistoryReport[]> GetHistoryByDatesAsync(SerialPort port, DateTime start, DateTime end, bool excludeEvents, CancellationToken ct)
         {
             var request = new GetHistoryByDatesData(start, end);
             await SendAsync(port, ct, (byte)EnumCommandCode.GetDataByDates, request.ToByteArray());
@@ -85,20 +85,20 @@ namespace MidaVio.IO.Command
             do
             {
                 var ret = await ReceiveAsync(port, ct);
-                resultList.AddRange(HistoryReport.FromBytesBetweenDates(ret.Data, resultList.Count + 1, exludeEvents));
+                resultList.AddRange(HistoryReport.FromBytesBetweenDates(ret.Data, resultList.Count + 1, excludeEvents));
             } while (port.BytesToRead > 0);
 
             return resultList.ToArray();
         }
 
-        public static async Task<HistoryReport[]> GetHistoryTodayAsync(SerialPort port, bool exludeEvents, CancellationToken ct)
+        public static async Task<HistoryReport[]> GetHistoryTodayAsync(SerialPort port, bool excludeEvents, CancellationToken ct)
         {
             await SendAsync(port, ct, (byte)EnumCommandCode.GetDataToday);
             var resultList = new List<HistoryReport>();
             do
             {
                 var ret = await ReceiveAsync(port, ct);
-                resultList.AddRange(HistoryReport.FromBytesToday(ret.Data, resultList.Count + 1, exludeEvents));
+                resultList.AddRange(HistoryReport.FromBytesToday(ret.Data, resultList.Count + 1, excludeEvents));
             } while (port.BytesToRead > 0);
 
             return resultList.ToArray();
@@ -155,7 +155,7 @@ namespace MidaVio.IO.Command
             await SendAsync(port, ct, (byte)EnumCommandCode.SetDeviceDeepSleep);
         }
 
-        #region Send/Recieve
+        #region Send/Receive
 
         /// <summary>
         /// Checks cancellation before anything is sent; unread input is discarded so the reply that
@@ -219,7 +219,7 @@ namespace MidaVio.IO.Command
             }
             using (var ms = new MemoryStream())
             {
-                ms.Write(new byte[] { (byte)MidaVioMessage.Header, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
+                ms.Write(new byte[] { MidaVioMessage.Header, code, lengthBytes[0], lengthBytes[1] }, 0, 4);
                 var bytes = new byte[length + 1];
                 // A single read may return fewer bytes than requested; the message parser then
                 // throws EndOfStreamException.

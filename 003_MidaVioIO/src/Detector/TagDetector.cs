@@ -87,11 +87,10 @@ namespace MidaVio.IO.Detector
             });
 
             var tags = new List<TagInfo>();
-            foreach (var tagId in _detected.Keys)
+            foreach (var portName in _detected.Keys)
             {
-                // _detected is keyed by port name with the tag address as value, so the two
-                // TagInfo arguments are swapped relative to their names.
-                tags.Add(new TagInfo(_detected[tagId], tagId));
+                // _detected is keyed by port name with the tag address as value.
+                tags.Add(new TagInfo(_detected[portName], portName));
             }
             tags.Sort(delegate (TagInfo i1, TagInfo i2)
             {

@@ -232,12 +232,12 @@ namespace MidaVio.IO.Messaging
         {
             if (addr == null || addr.Length != 6)
                 return "";
-            var temp = new byte[6];
+            var reversed = new byte[6];
 
-            Array.Copy(addr, temp, 6);
-            Array.Reverse(temp);
+            Array.Copy(addr, reversed, 6);
+            Array.Reverse(reversed);
            
-            return BitConverter.ToString(temp, 0, 6).Replace("-", ":");
+            return BitConverter.ToString(reversed, 0, 6).Replace("-", ":");
         }
     }
 
@@ -359,7 +359,7 @@ namespace MidaVio.IO.Messaging
             var delayMinuteTurnOnAcce = br.ReadByte();
             var delayMinuteStop = br.ReadByte();
             var acThreshHold = br.ReadByte();
-            var fircetActivation = br.ReadByte();
+            var firstActivation = br.ReadByte();
             var sessionTime = new TimeMs(br);
 
             // Two trailing bytes are read and discarded. Serialize writes zeros in their place to
@@ -367,7 +367,7 @@ namespace MidaVio.IO.Messaging
             br.ReadByte();
             br.ReadByte();
 
-            return new ConfigData2( configData, delayMinuteTurnOnAcce, delayMinuteStop, acThreshHold, fircetActivation, sessionTime);
+            return new ConfigData2( configData, delayMinuteTurnOnAcce, delayMinuteStop, acThreshHold, firstActivation, sessionTime);
         }
 
         public override void Serialize(BinaryWriter bw)
@@ -412,16 +412,16 @@ namespace MidaVio.IO.Messaging
             {
                 using (var bw = new BinaryWriter(ms))
                 {
-                    var temp1 = BitConverter.GetBytes(start.Year);
-                    var temp2 = BitConverter.GetBytes(end.Year);
+                    var startYear = BitConverter.GetBytes(start.Year);
+                    var endYear = BitConverter.GetBytes(end.Year);
                     bw.Write((byte)start.Day);
                     bw.Write((byte)start.Month);
-                    bw.Write((byte)temp1[0]);
-                    bw.Write((byte)temp1[1]);
+                    bw.Write(startYear[0]);
+                    bw.Write(startYear[1]);
                     bw.Write((byte)end.Day);
                     bw.Write((byte)end.Month);
-                    bw.Write((byte)temp2[0]);
-                    bw.Write((byte)temp2[1]);
+                    bw.Write(endYear[0]);
+                    bw.Write(endYear[1]);
 
                     ms.Flush();
                     _bytes = ms.ToArray();

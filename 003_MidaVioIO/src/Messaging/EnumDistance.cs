@@ -5,9 +5,9 @@ namespace MidaVio.IO.Messaging
         /// <summary>
         /// The three bands rise in order from 0; Undefined follows them.
         /// </summary>
-        LessThan1Meter = (int)0,
-        Between1And2Meters = (int)1,
-        Between2And3Meters = (int)2,
+        LessThan1Meter = 0,
+        Between1And2Meters = 1,
+        Between2And3Meters = 2,
         Undefined = 3,
     }
 }

@@ -2,7 +2,7 @@ namespace MidaVio.IO.Messaging
 {
     public enum EnumEvent : int
     {
-        GotoIdel = 0,
+        GotoIdle = 0,
         TurnOnAccelerometer = 1,
         WakeUp = 2,
         GotoConfiguration = 3,

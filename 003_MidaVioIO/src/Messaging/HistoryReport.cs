@@ -86,7 +86,7 @@ namespace MidaVio.IO.Messaging
             else
             {
                 var addrString = ((EnumEvent)addrBytes[5]).ToString();
-                var negative = br.ReadInt16();
+                var batteryRaw = br.ReadInt16();
                 br.ReadSByte();
                 // For events, the three trailing bytes go into Rssi as a "nn:nn:nn" string, while
                 // Duration gets the battery voltage text.
@@ -97,7 +97,7 @@ namespace MidaVio.IO.Messaging
                 // Duration empty.
                 if (evt >= EnumEvent.Beacon_123_Normal_V__less_than_2_6 && evt <= EnumEvent.Beacon_EFF_Bad_V__less_than_2_6)
                 {
-                    durationValue = $"{RTCBatteryVersionData.CalcBattery(negative):0.00} (V)";
+                    durationValue = $"{RTCBatteryVersionData.CalcBattery(batteryRaw):0.00} (V)";
                 }
                 return new HistoryReport(date, addrString, durationValue, duration, EnumDistance.Undefined) { IsEvent = true };
             }
@@ -130,14 +130,14 @@ namespace MidaVio.IO.Messaging
             }
             else
             {
-                short negParam = br.ReadInt16();
+                short batteryRaw = br.ReadInt16();
                 br.ReadByte();
                 var addrString = ((EnumEvent)addrBytes[5]).ToString();
                 var duration = "";
                 EnumEvent evt = (EnumEvent)addrBytes[5];
                 if (evt >= EnumEvent.Beacon_123_Normal_V__less_than_2_6 && evt <= EnumEvent.Beacon_EFF_Bad_V__less_than_2_6)
                 {
-                    duration = $"{RTCBatteryVersionData.CalcBattery(negParam):0.00} (V)";
+                    duration = $"{RTCBatteryVersionData.CalcBattery(batteryRaw):0.00} (V)";
                 }
                 return new HistoryReport(startTime, addrString, duration, "", EnumDistance.Undefined) { IsEvent = true };
             }
@@ -170,7 +170,7 @@ namespace MidaVio.IO.Messaging
         /// returns no rows. Line numbers start at firstLine and skip excluded events, so they stay
         /// consecutive across messages.
         /// </summary>
-        public static HistoryReport[] FromBytesBetweenDates(byte[] bytes, int firstLine, bool exludeEvents)
+        public static HistoryReport[] FromBytesBetweenDates(byte[] bytes, int firstLine, bool excludeEvents)
         {
             var result = new List<HistoryReport>();
             using (var ms = new MemoryStream(bytes))
@@ -187,7 +187,7 @@ namespace MidaVio.IO.Messaging
                     while (ms.Position < ms.Length)
                     {
                         var item = CreateBetweenDates(br);
-                        if (item.IsEvent && exludeEvents)
+                        if (item.IsEvent && excludeEvents)
                             continue;
                         item.Line = line++;
                         result.Add(item);
@@ -197,7 +197,7 @@ namespace MidaVio.IO.Messaging
             }
         }
 
-        public static HistoryReport[] FromBytesToday(byte[] bytes, int firstLine, bool exludeEvents)
+        public static HistoryReport[] FromBytesToday(byte[] bytes, int firstLine, bool excludeEvents)
         {
             var result = new List<HistoryReport>();
             using (var ms = new MemoryStream(bytes))
@@ -212,7 +212,7 @@ namespace MidaVio.IO.Messaging
                     while (ms.Position < ms.Length)
                     {
                         var item = CreateToday(br);
-                        if (item.IsEvent && exludeEvents)
+                        if (item.IsEvent && excludeEvents)
                             continue;
                         item.Line = line++;
                         result.Add(item);
@@ -236,7 +236,7 @@ namespace MidaVio.IO.Messaging
 
             if (historyReportOfToday != null)
             {
-                historyReportOfToday.ToList().OrderBy(hsOrd => hsOrd.AddrString).ToList().ForEach(historyTime =>
+                historyReportOfToday.OrderBy(hsOrd => hsOrd.AddrString).ToList().ForEach(historyTime =>
                 {
                     if (historyTime.AddrString != prevAddress && prevAddress != string.Empty)
                     {

@@ -21,12 +21,12 @@ namespace MidaVio.IO.Model
         public string ErrorMessage { get; }
 
 
-        public TagTestResponse(string id, int rssi, double accelerometer, double batterLevel)
+        public TagTestResponse(string id, int rssi, double accelerometer, double batteryLevel)
         {
             Id = id;
             Rssi = rssi;
             Accelerometer = accelerometer;
-            BatteryLevel = batterLevel;
+            BatteryLevel = batteryLevel;
         }
 
         public TagTestResponse(string errorMessage)

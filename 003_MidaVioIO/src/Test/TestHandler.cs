@@ -17,10 +17,10 @@ namespace MidaVio.IO.Test
     public sealed class TestHandler
     {
         /// <summary>
-        /// Despite the suffix, this value is sent as the single data byte of the TX start command
-        /// and inside the golden's RX start payload. The device decides what unit it means.
+        /// Sent as the single data byte of the TX start command and inside the golden's RX start
+        /// payload. The device decides what unit it means.
         /// </summary>
-        private const byte DefaultWaitForTestResultMs = 4;
+        private const byte DefaultWaitForTestResult = 4;
         // ReSharper disable once InconsistentNaming
         private const byte ResultOK = 0x13;
         /// <summary>
@@ -38,7 +38,7 @@ namespace MidaVio.IO.Test
         /// the caller set. Without that timeout, the blocking first ReadByte in Receive would wait
         /// forever on a silent device.
         /// </summary>
-        public TestHandler(SerialPort goldenPort, SerialPort dutPort, byte waitForTestResult = DefaultWaitForTestResultMs)
+        public TestHandler(SerialPort goldenPort, SerialPort dutPort, byte waitForTestResult = DefaultWaitForTestResult)
         {
 
             _goldenPort = goldenPort ?? throw new ArgumentNullException(nameof(goldenPort));
@@ -55,7 +55,7 @@ namespace MidaVio.IO.Test
         /// <summary>
         /// The first half of the blocking test: it starts TX on the DUT and RX on the golden and
         /// checks both acknowledgements. It leaves both ports open on success and on failure, so it
-        /// must be followed by GetTestReults, which closes them. Returns false with the error
+        /// must be followed by GetTestResults, which closes them. Returns false with the error
         /// reported through the progress event, and addrString is already set if the parameters
         /// were read.
         /// </summary>
@@ -122,7 +122,7 @@ namespace MidaVio.IO.Test
         /// Must run after a successful DoTest on the same instance, because it reuses the ports
         /// DoTest left open. It always closes both ports, even if it fails.
         /// </summary>
-        public TagTestResponse GetTestReults(string addrString)
+        public TagTestResponse GetTestResults(string addrString)
         {
             var eventHandler = ProgressEventHandler;
 
@@ -231,12 +231,10 @@ namespace MidaVio.IO.Test
                 // Get battery from DUT
                 ct.ThrowIfCancellationRequested();
                 progress?.Report("Sending GET_BATTERY_TEST to DUT");
-                var batteryLevel = await GetBatteryTestASync(ct);
+                var batteryLevel = await GetBatteryTestAsync(ct);
                 progress?.Report($"Respone battery: {batteryLevel}");
 
-                var response = new TagTestResponse(configDataDUT.AddrString, rssi, 0d, batteryLevel);
-
-                return response;
+                return new TagTestResponse(configDataDUT.AddrString, rssi, 0d, batteryLevel);
             }
             catch (OperationCanceledException)
             {
@@ -563,7 +561,7 @@ namespace MidaVio.IO.Test
             return (sbyte)Receive(_goldenPort).Data[0];
         }
 
-        private async Task<double> GetBatteryTestASync(CancellationToken ct)
+        private async Task<double> GetBatteryTestAsync(CancellationToken ct)
         {
             await SendAsync(_dutPort, ct, (byte)EnumCommandCode.GetBatteryTest);
             var response = await ReceiveAsync(_dutPort, ct);
@@ -586,8 +584,7 @@ namespace MidaVio.IO.Test
         private double CalcBattery(byte[] bytes)
         {
             var battMeasured = BitConverter.ToInt16(bytes, 0);
-            var volts = 4.36 * (0.6 - battMeasured * 1.0d / 38147 * 2.4);
-            return volts;
+            return 4.36 * (0.6 - battMeasured * 1.0d / 38147 * 2.4);
         }
     }
 }
