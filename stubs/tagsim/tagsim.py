@@ -2,7 +2,7 @@
 """Stand-in for the MidaVio tag on a serial cable (a device that is not on this machine).
 
 Opens a pseudo-terminal pair in raw mode, links the slave to the port name it is given (/dev/ttyUSB0 ...)
-and answers the tag's serial protocol, as MidaVio.IO (003_MidaVioIO) speaks it, from its own state, which a JSON
+and answers the tag's serial protocol, as MidaVio.IO speaks it, from its own state, which a JSON
 file gives at start: usage  tagsim.py PORT STATE.json
 """
 import datetime, json, os, pty, select, signal, struct, sys, time, tty
