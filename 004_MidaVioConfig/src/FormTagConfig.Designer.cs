@@ -37,7 +37,7 @@ namespace MidaVio.Config
             this.clmDuration = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmRssi = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmDistance = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.clmSistanceString = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDistanceString = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bindingSourceHistory = new System.Windows.Forms.BindingSource(this.components);
             this.btnClear = new System.Windows.Forms.Button();
             this.grpBoxChoiceDateDatabase = new System.Windows.Forms.GroupBox();
@@ -94,8 +94,8 @@ namespace MidaVio.Config
             this.label25 = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
             this.label37 = new System.Windows.Forms.Label();
-            this.numericUpDownsSanningTime = new System.Windows.Forms.NumericUpDown();
-            this.numericUpDownaAvertisingInterval = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownScanningTime = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownAdvertisingInterval = new System.Windows.Forms.NumericUpDown();
             this.nudStopAfter = new System.Windows.Forms.NumericUpDown();
             this.nudAccTurnOnDelay = new System.Windows.Forms.NumericUpDown();
             this.numericUpDownAdvertisingTime = new System.Windows.Forms.NumericUpDown();
@@ -145,8 +145,8 @@ namespace MidaVio.Config
             this.groupBox2.SuspendLayout();
             this.panelOuter.SuspendLayout();
             this.groupBoxPhy.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownsSanningTime)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownaAvertisingInterval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownScanningTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdvertisingInterval)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudStopAfter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAccTurnOnDelay)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdvertisingTime)).BeginInit();
@@ -285,7 +285,7 @@ namespace MidaVio.Config
             this.clmDuration,
             this.clmRssi,
             this.clmDistance,
-            this.clmSistanceString});
+            this.clmDistanceString});
             this.dataGridViewHistory.DataSource = this.bindingSourceHistory;
             this.dataGridViewHistory.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewHistory.Location = new System.Drawing.Point(3, 171);
@@ -360,13 +360,13 @@ namespace MidaVio.Config
             this.clmDistance.Visible = false;
             this.clmDistance.Width = 72;
             // 
-            // clmSistanceString
+            // clmDistanceString
             // 
-            this.clmSistanceString.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.clmSistanceString.DataPropertyName = "DistanceString";
-            this.clmSistanceString.HeaderText = "Distance (meters)";
-            this.clmSistanceString.Name = "clmSistanceString";
-            this.clmSistanceString.ReadOnly = true;
+            this.clmDistanceString.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.clmDistanceString.DataPropertyName = "DistanceString";
+            this.clmDistanceString.HeaderText = "Distance (meters)";
+            this.clmDistanceString.Name = "clmDistanceString";
+            this.clmDistanceString.ReadOnly = true;
             // 
             // bindingSourceHistory
             // 
@@ -886,8 +886,8 @@ namespace MidaVio.Config
             this.groupBoxPhy.Controls.Add(this.label25);
             this.groupBoxPhy.Controls.Add(this.label20);
             this.groupBoxPhy.Controls.Add(this.label37);
-            this.groupBoxPhy.Controls.Add(this.numericUpDownsSanningTime);
-            this.groupBoxPhy.Controls.Add(this.numericUpDownaAvertisingInterval);
+            this.groupBoxPhy.Controls.Add(this.numericUpDownScanningTime);
+            this.groupBoxPhy.Controls.Add(this.numericUpDownAdvertisingInterval);
             this.groupBoxPhy.Controls.Add(this.nudStopAfter);
             this.groupBoxPhy.Controls.Add(this.nudAccTurnOnDelay);
             this.groupBoxPhy.Controls.Add(this.numericUpDownAdvertisingTime);
@@ -989,21 +989,21 @@ namespace MidaVio.Config
             this.label37.TabIndex = 56;
             this.label37.Text = "(msec)";
             // 
-            // numericUpDownsSanningTime
+            // numericUpDownScanningTime
             // 
-            this.numericUpDownsSanningTime.Location = new System.Drawing.Point(131, 157);
-            this.numericUpDownsSanningTime.Maximum = new decimal(new int[] { 65534, 0, 0, 0 });
-            this.numericUpDownsSanningTime.Name = "numericUpDownsSanningTime";
-            this.numericUpDownsSanningTime.Size = new System.Drawing.Size(70, 23);
-            this.numericUpDownsSanningTime.TabIndex = 8;
+            this.numericUpDownScanningTime.Location = new System.Drawing.Point(131, 157);
+            this.numericUpDownScanningTime.Maximum = new decimal(new int[] { 65534, 0, 0, 0 });
+            this.numericUpDownScanningTime.Name = "numericUpDownScanningTime";
+            this.numericUpDownScanningTime.Size = new System.Drawing.Size(70, 23);
+            this.numericUpDownScanningTime.TabIndex = 8;
             // 
-            // numericUpDownaAvertisingInterval
+            // numericUpDownAdvertisingInterval
             // 
-            this.numericUpDownaAvertisingInterval.Location = new System.Drawing.Point(131, 128);
-            this.numericUpDownaAvertisingInterval.Maximum = new decimal(new int[] { 65534, 0, 0, 0 });
-            this.numericUpDownaAvertisingInterval.Name = "numericUpDownaAvertisingInterval";
-            this.numericUpDownaAvertisingInterval.Size = new System.Drawing.Size(70, 23);
-            this.numericUpDownaAvertisingInterval.TabIndex = 7;
+            this.numericUpDownAdvertisingInterval.Location = new System.Drawing.Point(131, 128);
+            this.numericUpDownAdvertisingInterval.Maximum = new decimal(new int[] { 65534, 0, 0, 0 });
+            this.numericUpDownAdvertisingInterval.Name = "numericUpDownAdvertisingInterval";
+            this.numericUpDownAdvertisingInterval.Size = new System.Drawing.Size(70, 23);
+            this.numericUpDownAdvertisingInterval.TabIndex = 7;
             // 
             // nudStopAfter
             // 
@@ -1289,7 +1289,7 @@ namespace MidaVio.Config
             this.MaximumSize = new System.Drawing.Size(620, 1000);
             this.Name = "FormTagConfig";
             this.Text = "Tag Settings";
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Form1_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormTagConfig_KeyPress);
             this.groupBoxSerial.ResumeLayout(false);
             this.groupBoxSerial.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewHistory)).EndInit();
@@ -1319,8 +1319,8 @@ namespace MidaVio.Config
             this.panelOuter.ResumeLayout(false);
             this.groupBoxPhy.ResumeLayout(false);
             this.groupBoxPhy.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownsSanningTime)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownaAvertisingInterval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownScanningTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdvertisingInterval)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudStopAfter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAccTurnOnDelay)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdvertisingTime)).EndInit();
@@ -1393,8 +1393,8 @@ namespace MidaVio.Config
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.Label label38;
         private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.NumericUpDown numericUpDownsSanningTime;
-        private System.Windows.Forms.NumericUpDown numericUpDownaAvertisingInterval;
+        private System.Windows.Forms.NumericUpDown numericUpDownScanningTime;
+        private System.Windows.Forms.NumericUpDown numericUpDownAdvertisingInterval;
         private System.Windows.Forms.NumericUpDown numericUpDownAdvertisingTime;
         private System.Windows.Forms.NumericUpDown numericUpDownRSSIHL;
         private System.Windows.Forms.NumericUpDown numericUpDownRSSILow;
@@ -1442,6 +1442,6 @@ namespace MidaVio.Config
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDuration;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmRssi;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDistance;
-        private System.Windows.Forms.DataGridViewTextBoxColumn clmSistanceString;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDistanceString;
     }
 }

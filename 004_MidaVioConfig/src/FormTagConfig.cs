@@ -51,7 +51,7 @@ namespace MidaVio.Config
 		}
 
 
-		private readonly TagDetector _detector = new TagDetector(500);
+		private readonly TagDetector _detector = new TagDetector();
 		private bool _readonly = true;
 
         public FormTagConfig()
@@ -155,8 +155,8 @@ namespace MidaVio.Config
                 this.comboBoxPaLow.SelectedIndex = -1;
                 // A NumericUpDown cannot be blank, so "cleared" means reset to its minimum.
                 this.numericUpDownAdvertisingTime.Value = this.numericUpDownAdvertisingTime.Minimum;
-                this.numericUpDownaAvertisingInterval.Value = this.numericUpDownaAvertisingInterval.Minimum;
-                this.numericUpDownsSanningTime.Value = this.numericUpDownsSanningTime.Minimum;
+                this.numericUpDownAdvertisingInterval.Value = this.numericUpDownAdvertisingInterval.Minimum;
+                this.numericUpDownScanningTime.Value = this.numericUpDownScanningTime.Minimum;
                 this.numericUpDownTimeToStoreMM.Value = this.numericUpDownTimeToStoreMM.Minimum;
                 this.numericUpDownTimeToStoreSS.Value = this.numericUpDownTimeToStoreSS.Minimum;
                 this.numericUpDownTimeoutMM.Value = this.numericUpDownTimeoutMM.Minimum;
@@ -199,8 +199,8 @@ namespace MidaVio.Config
                 // Keeps the clock tick from using the port during the connect handshake.
                 ClockTimerStop();
                 _rtcBatteryVersionData = await CommandHandler.GetRTCBatteryVersionDataAsync(this.serialPortTag, _cts.Token);
-                // Rejects 1.x firmware below 1.10, because the accelerometer fields written at 603
-                // only exist from 1.10. Other major versions pass. The NotSupportedException is
+                // Rejects 1.x firmware below 1.10, because the accelerometer fields written by
+                // SetParametersAsync only exist from 1.10. Other major versions pass. The NotSupportedException is
                 // caught below, which closes the port and shows its text.
                 if (_rtcBatteryVersionData.VersionMajor == 1 && _rtcBatteryVersionData.VersionMinor < 10)
                     throw new NotSupportedException(string.Format(Properties.Resources.UnsupportedFwVersion, Environment.NewLine + Environment.NewLine, _rtcBatteryVersionData.Version));
@@ -385,7 +385,7 @@ namespace MidaVio.Config
         {
             // ReadOnly on a NumericUpDown only blocks typing. Controls[0] is the spin-button part,
             // so disabling it also stops the arrows from changing the value.
-            new[] { numericUpDownRSSIHH, numericUpDownRSSILow, numericUpDownRSSIHL, numericUpDownAdvertisingTime,numericUpDownaAvertisingInterval,numericUpDownsSanningTime, numericUpDownTimeToStoreMM, numericUpDownTimeToStoreSS,numericUpDownBeginWorkHour,numericUpDownBeginWorkMinute,numericUpDownTimeoutMM, numericUpDownTimeoutSS, numericUpDownEndWorkHour, numericUpDownEndWorkMinute, this.nudAccTurnOnDelay, this.nudStopAfter}.ToList().ForEach(n => {
+            new[] { numericUpDownRSSIHH, numericUpDownRSSILow, numericUpDownRSSIHL, numericUpDownAdvertisingTime,numericUpDownAdvertisingInterval,numericUpDownScanningTime, numericUpDownTimeToStoreMM, numericUpDownTimeToStoreSS,numericUpDownBeginWorkHour,numericUpDownBeginWorkMinute,numericUpDownTimeoutMM, numericUpDownTimeoutSS, numericUpDownEndWorkHour, numericUpDownEndWorkMinute, this.nudAccTurnOnDelay, this.nudStopAfter}.ToList().ForEach(n => {
                 n.ReadOnly = value;
                 if (n.HasChildren)
                     n.Controls[0].Enabled = !value;
@@ -439,8 +439,8 @@ namespace MidaVio.Config
                 comboBoxPaLow.SelectedIndex = data.PaLow;
                 comboBoxPaHigh.SelectedIndex = data.PaHigh;
                 numericUpDownAdvertisingTime.Value = data.AdvertisingTime;
-                numericUpDownaAvertisingInterval.Value = data.AdvertisingInterval;
-                numericUpDownsSanningTime.Value = data.ScanningTime;
+                numericUpDownAdvertisingInterval.Value = data.AdvertisingInterval;
+                numericUpDownScanningTime.Value = data.ScanningTime;
                 numericUpDownTimeToStoreMM.Value = data.Time2Store.Minute;
                 numericUpDownTimeToStoreSS.Value = data.Time2Store.Second;
                 numericUpDownTimeoutMM.Value = data.Timeout.Minute;
@@ -456,9 +456,9 @@ namespace MidaVio.Config
 
                 nudAccTurnOnDelay.Value = data.DelayMinuteTurnOnAcce;
                 nudStopAfter.Value = data.DelayMinuteStopActiveState;
-                // Reverses the mapping at 607: the tag stores 10..50 and the combo holds 0.1..0.5
-                // at indexes 0..4, so 30 / 10 - 1 = 2 selects "0.3". A stored 0 gives -1, which
-                // leaves no item selected.
+                // Reverses the mapping in SetParametersAsync: the tag stores 10..50 and the combo
+                // holds 0.1..0.5 at indexes 0..4, so 30 / 10 - 1 = 2 selects "0.3". A stored 0
+                // gives -1, which leaves no item selected.
                 comboBoxAcclTreshold.SelectedIndex = data.ThreshHoldAcc / 10 - 1;
             });
         }
@@ -609,7 +609,7 @@ namespace MidaVio.Config
 					switch (i.AddrString)
 					{ 
 						case "GotoIdle":
-							i.AddrString = Properties.Resources.GotoIdel;
+							i.AddrString = Properties.Resources.GotoIdle;
 							break;
 
 						case "TurnOnAccelerometer":
@@ -651,8 +651,8 @@ namespace MidaVio.Config
             // The designer caps this control at 4294967294 (low word -2 read unsigned), so the
             // uint cast cannot wrap. The two controls below are capped at 65534 and fit ushort.
             setConfigData.AdvertisingTime = (uint)this.numericUpDownAdvertisingTime.Value;
-            setConfigData.AdvertisingInterval = (ushort)this.numericUpDownaAvertisingInterval.Value;
-            setConfigData.ScanningTime = (ushort)this.numericUpDownsSanningTime.Value;
+            setConfigData.AdvertisingInterval = (ushort)this.numericUpDownAdvertisingInterval.Value;
+            setConfigData.ScanningTime = (ushort)this.numericUpDownScanningTime.Value;
 
             // The minute and second controls top out at 255 and fit a byte.
             setConfigData.Time2Store.Minute = (byte)this.numericUpDownTimeToStoreMM.Value;
@@ -952,10 +952,8 @@ namespace MidaVio.Config
 
         private void RdoGetDataByDates_CheckedChanged(object sender, EventArgs e)
         {
-            var tb = sender as RadioButton;
-            var tf = tb.Checked;
             // The date pickers are usable only while "Range" is checked.
-            this.dateTimePickerStart.Enabled = this.dateTimePickerEnd.Enabled = tf;
+            this.dateTimePickerStart.Enabled = this.dateTimePickerEnd.Enabled = ((RadioButton)sender).Checked;
         }
 
         private async void BtnClear_Click(object sender, EventArgs e)
@@ -1028,7 +1026,7 @@ namespace MidaVio.Config
         }
         #endregion
 
-        private void Form1_KeyPress(object sender, KeyPressEventArgs e)
+        private void FormTagConfig_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Ctrl+T delivers character 20. KeyPreview lets the form see it whichever control has
             // focus.

@@ -150,13 +150,13 @@ namespace MidaVio.Tests
                 var getData = C<Button>(form, "btnGetData");
                 ui.Click(getData, () => grid.Rows.Count == 3);
                 Assert.Equal("E0:00:00:00:00:02", grid.Rows[0].Cells["clmAddrString"].Value);
-                Assert.Equal("Less than 1 m", grid.Rows[0].Cells["clmSistanceString"].Value);
+                Assert.Equal("Less than 1 m", grid.Rows[0].Cells["clmDistanceString"].Value);
                 Assert.Equal("Wake up", grid.Rows[1].Cells["clmAddrString"].Value);
                 Assert.Equal("Battery 3.00 (V)", grid.Rows[2].Cells["clmAddrString"].Value + " " + grid.Rows[2].Cells["clmDuration"].Value);
 
                 C<RadioButton>(form, "rdoGetDataByDates").Checked = true;
                 ui.Click(getData, () => grid.Rows.Count == 1);
-                Assert.Equal("E0:00:00:00:00:03 2 - 3 m", grid.Rows[0].Cells["clmAddrString"].Value + " " + grid.Rows[0].Cells["clmSistanceString"].Value);
+                Assert.Equal("E0:00:00:00:00:03 2 - 3 m", grid.Rows[0].Cells["clmAddrString"].Value + " " + grid.Rows[0].Cells["clmDistanceString"].Value);
 
                 var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
                 ui.FileToChoose = file;

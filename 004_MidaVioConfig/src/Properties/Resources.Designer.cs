@@ -170,9 +170,9 @@ namespace MidaVio.Config.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Go to idle.
         /// </summary>
-        internal static string GotoIdel {
+        internal static string GotoIdle {
             get {
-                return ResourceManager.GetString("GotoIdel", resourceCulture);
+                return ResourceManager.GetString("GotoIdle", resourceCulture);
             }
         }
 
