@@ -243,7 +243,7 @@ namespace MidaVio.WinForms
             _currentProvisionControl = wizardActivityControl;
             if (firstTimeInitialization)
             {
-              (_currentProvisionControl as CtrlProvisionTagInspected).NextEvent += new EventHandler(ProvisionTagInspected_NextEvent);
+              wiz_tagInspectedControl.NextEvent += new EventHandler(ProvisionTagInspected_NextEvent);
             }
 
             // empty these fields incase "Back" were pressed in a later wizard step,
@@ -253,16 +253,14 @@ namespace MidaVio.WinForms
           }
           break;
 
-        case CtrlProvisionTagExistingHolderAssignmentDetails wiz_existingHolderToAssign:
+        case CtrlProvisionTagExistingHolderAssignmentDetails _currentControl:
           {
             _currentProvisionControl = wizardActivityControl;
             if (firstTimeInitialization)
             {
-              (_currentProvisionControl as CtrlProvisionTagExistingHolderAssignmentDetails).BackEvent += new EventHandler(ProvisionTagExistingHolderAssignmentDetails_BackEvent);
-              (_currentProvisionControl as CtrlProvisionTagExistingHolderAssignmentDetails).ExitEvent += new EventHandler(ProvisionTagExistingHolderAssignmentDetails_ExitEvent);
+              _currentControl.BackEvent += new EventHandler(ProvisionTagExistingHolderAssignmentDetails_BackEvent);
+              _currentControl.ExitEvent += new EventHandler(ProvisionTagExistingHolderAssignmentDetails_ExitEvent);
             }
-
-            var _currentControl = (_currentProvisionControl as CtrlProvisionTagExistingHolderAssignmentDetails);
 
             _currentControl.TagSerialId = _firstHardwareSerialIdDetected;
 
@@ -287,18 +285,17 @@ namespace MidaVio.WinForms
             _currentProvisionControl = wizardActivityControl;
             if (firstTimeInitialization)
             {
-              (_currentProvisionControl as CtrlProvisionTagHolderNotAssigned).BackEvent += new EventHandler(ProvisionTagHolderNotAssigned_BackEvent);
-              (_currentProvisionControl as CtrlProvisionTagHolderNotAssigned).NextEvent += new EventHandler(ProvisionTagHolderNotAssigned_NextEvent);
+              wiz_holderNotAssigned.BackEvent += new EventHandler(ProvisionTagHolderNotAssigned_BackEvent);
+              wiz_holderNotAssigned.NextEvent += new EventHandler(ProvisionTagHolderNotAssigned_NextEvent);
             }
 
-            (_currentProvisionControl as CtrlProvisionTagHolderNotAssigned).TagSerialId = _firstHardwareSerialIdDetected;
+            wiz_holderNotAssigned.TagSerialId = _firstHardwareSerialIdDetected;
           }
           break;
 
-        case CtrlProvisionTagCreateNewHolder wiz_createNewHolder:
+        case CtrlProvisionTagCreateNewHolder _currentControl:
           {
             _currentProvisionControl = wizardActivityControl;
-            var _currentControl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
             if (firstTimeInitialization)
             {
               _currentControl.BackEvent += new EventHandler(CtrlProvisionTagCreateNewHolder_BackEvent);
@@ -335,11 +332,11 @@ namespace MidaVio.WinForms
             _currentProvisionControl = wizardActivityControl;
             if (firstTimeInitialization)
             {
-              (_currentProvisionControl as CtrlProvisionTagSelectExistingHolder).BackEvent += new EventHandler(CtrlProvisionTagSelectExistingHolder_BackEvent);
-              (_currentProvisionControl as CtrlProvisionTagSelectExistingHolder).SelectEvent += new EventHandler(CtrlProvisionTagSelectExistingHolder_SelectEvent);
-              (_currentProvisionControl as CtrlProvisionTagSelectExistingHolder).SearchEvent += new EventHandler(CtrlProvisionTagSelectExistingHolder_SearchEvent);
+              wiz_selectExistingHolder.BackEvent += new EventHandler(CtrlProvisionTagSelectExistingHolder_BackEvent);
+              wiz_selectExistingHolder.SelectEvent += new EventHandler(CtrlProvisionTagSelectExistingHolder_SelectEvent);
+              wiz_selectExistingHolder.SearchEvent += new EventHandler(CtrlProvisionTagSelectExistingHolder_SearchEvent);
             }
-            (_currentProvisionControl as CtrlProvisionTagSelectExistingHolder).SearchTerm = "*";
+            wiz_selectExistingHolder.SearchTerm = "*";
             // "*" makes the first search list every holder without a tag.
             CtrlProvisionTagSelectExistingHolder_SearchEvent(this, null);
           }
@@ -350,17 +347,16 @@ namespace MidaVio.WinForms
             _currentProvisionControl = wizardActivityControl;
             if (firstTimeInitialization)
             {
-              (_currentProvisionControl as CtrlProvisionTagIsGoingToBeAssigned).BackEvent += new EventHandler(ProvisionTagIsGoingToBeAssigned_BackEvent);
-              (_currentProvisionControl as CtrlProvisionTagIsGoingToBeAssigned).NextEvent += new EventHandler(ProvisionTagIsGoingToBeAssigned_NextEvent);
+              wiz_isGoingToBeAssigned.BackEvent += new EventHandler(ProvisionTagIsGoingToBeAssigned_BackEvent);
+              wiz_isGoingToBeAssigned.NextEvent += new EventHandler(ProvisionTagIsGoingToBeAssigned_NextEvent);
             }
-            (_currentProvisionControl as CtrlProvisionTagIsGoingToBeAssigned).InstructionText = _aboutToBeAssignedMessage;
+            wiz_isGoingToBeAssigned.InstructionText = _aboutToBeAssignedMessage;
           }
           break;
 
-        case CtrlProvisionTagFinalOkStep wiz_finalOkStep:
+        case CtrlProvisionTagFinalOkStep _currentControl:
           {
             _currentProvisionControl = wizardActivityControl;
-            var _currentControl = (_currentProvisionControl as CtrlProvisionTagFinalOkStep);
             if (firstTimeInitialization)
             {
               _currentControl.ExitEvent += new EventHandler(CtrlProvisionTagFinalOkStep_ExitEvent);
@@ -854,8 +850,7 @@ namespace MidaVio.WinForms
     {
       if (sender is CtrlTagManagement ct)
       {
-        SortableBindingList<Tag> _tags = new SortableBindingList<Tag>();
-        _tags = new SortableBindingList<Tag>(_db.Tags.ToList().OrderBy(so => so.Serial).ToList());
+        SortableBindingList<Tag> _tags = new SortableBindingList<Tag>(_db.Tags.ToList().OrderBy(so => so.Serial).ToList());
         ct.ListData = _tags;
       }
     }
@@ -923,8 +918,7 @@ namespace MidaVio.WinForms
     {
       if (sender is CtrlHolderManagement ch)
       {
-        SortableBindingList<Holder> _holders = new SortableBindingList<Holder>();
-        _holders = new SortableBindingList<Holder>(_db.Holders.ToList().OrderBy(so => so.FullName).ToList());
+        SortableBindingList<Holder> _holders = new SortableBindingList<Holder>(_db.Holders.ToList().OrderBy(so => so.FullName).ToList());
         ch.ListData = _holders;
       }
     }
@@ -1006,7 +1000,7 @@ namespace MidaVio.WinForms
       _ma.LastNameChangedEvent += new EventHandler(ValidateHolderDetailsLastName);
       _ma.EmailChangedEvent += new EventHandler(ValidateHolderDetailsEmail);
       _ma.UniqueCodeChangedEvent += new EventHandler(ValidateHolderDetailsUniqueCode);
-      _ma.AssignmentLabelsVisibe = false;
+      _ma.AssignmentLabelsVisible = false;
       _ma.HolderMode = FormEditHolderDetails.HolderModeEnum.Create;
       if (_ma.ShowDialog() == DialogResult.OK && _ma.IsValidData)
       {
@@ -1062,7 +1056,7 @@ namespace MidaVio.WinForms
       _ma.ButtonTagText = (_holderItem.HolderTag == null) ? "Detect Tag" : "Return Tag";
       _ma.TagRadioButtonsEnabled = false;
       _ma.UniqueCodeEnabled = false;
-      _ma.AssignmentLabelsVisibe = false;
+      _ma.AssignmentLabelsVisible = false;
       _ma.ReturnTagEvent += new EventHandler(HolderDetails_ReturnTagEvent);
       if (!string.IsNullOrWhiteSpace(_holderItem.TagName))
       {
@@ -1159,13 +1153,13 @@ namespace MidaVio.WinForms
         {
           string _tagSerial, _tagPortName;
           bool _isDetected = DetectFirstTag(out _tagSerial, out _tagPortName);
-          fehd.AssignmentLabelsVisibe = _isDetected;
+          fehd.AssignmentLabelsVisible = _isDetected;
           if (_isDetected)
           {
             fehd.TagSerial = _tagSerial;
             fehd.PortName = _tagPortName;
             fehd.ErrorTagSerial = ValidTagForHolder(fehd.HolderId, fehd.TagSerial, fehd);
-            fehd.AssignmentLabelsVisibe = true;
+            fehd.AssignmentLabelsVisible = true;
             // After detection, deleting the tag's stored data defaults to yes.
             fehd.RadioButtonDeleteTagDataYes = true;
           }
@@ -1173,7 +1167,7 @@ namespace MidaVio.WinForms
           {
             fehd.TagSerial = string.Empty;
             fehd.PortName = string.Empty;
-            fehd.AssignmentLabelsVisibe = false; 
+            fehd.AssignmentLabelsVisible = false; 
             MessageBox.Show("Tag was not found, make sure the cable is connected", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
           }
         }
@@ -1198,7 +1192,7 @@ namespace MidaVio.WinForms
       {
         return;
       }
-      var _previousTagRadioButttonsEnabled = fehd.TagRadioButtonsEnabled;
+      var _previousTagRadioButtonsEnabled = fehd.TagRadioButtonsEnabled;
 
       Holder _holderItem = null;
       if (fehd.HolderId > 0)
@@ -1213,7 +1207,7 @@ namespace MidaVio.WinForms
 
       // Normal is preselected only when the options change from disabled to enabled, so a choice
       // made by the user is not overwritten on each keystroke.
-      if (((_holderItem == null) || ((_holderItem != null) && (_holderItem.HolderTag == null))) && !string.IsNullOrEmpty(fehd.TagSerial) && !_previousTagRadioButttonsEnabled && fehd.TagRadioButtonsEnabled)
+      if (((_holderItem == null) || ((_holderItem != null) && (_holderItem.HolderTag == null))) && !string.IsNullOrEmpty(fehd.TagSerial) && !_previousTagRadioButtonsEnabled && fehd.TagRadioButtonsEnabled)
       {
         fehd.RadioButtonProvideNormal = true;
       }
@@ -1723,9 +1717,9 @@ namespace MidaVio.WinForms
 
         string _fileName = ci.FileName;
 
-        bool _isDatSucceeded = _inspectionManagementModel.Export(out _errors, _fileName);
+        bool _isSucceeded = _inspectionManagementModel.Export(out _errors, _fileName);
 
-        if (_isDatSucceeded)
+        if (_isSucceeded)
         {
           MessageBox.Show("Export Finished Successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -1746,8 +1740,8 @@ namespace MidaVio.WinForms
       {
         string _errors = null;
         MergeDataModel _mergeDataModel = new MergeDataModel(cmd.FileName, _db);
-        bool _isDatSucceeded = _mergeDataModel.Import(out _errors);
-        if (_isDatSucceeded)
+        bool _isSucceeded = _mergeDataModel.Import(out _errors);
+        if (_isSucceeded)
         {
           MessageBox.Show("Import Finished Successfully.");
         }
@@ -1764,9 +1758,9 @@ namespace MidaVio.WinForms
       {
         string _errors = null;
         MergeDataModel _mergeDataModel = new MergeDataModel(cmd.FileName, _db);
-        bool _isDatSucceeded = _mergeDataModel.Export(out _errors);
+        bool _isSucceeded = _mergeDataModel.Export(out _errors);
 
-        if (_isDatSucceeded)
+        if (_isSucceeded)
         {
           MessageBox.Show("Export Finished Successfully.");
         }
@@ -1860,11 +1854,11 @@ namespace MidaVio.WinForms
       {
         if ((_currentCtrl.SearchTerm == "*") || (holder.FullName.ToUpper().Contains(_searchFilter)) || (holder.UniqueCode.ToUpper().Contains(_searchFilter)))
         {
-          HolderBasicFieldsDataEntity _tempInfo = new HolderBasicFieldsDataEntity();
-          _tempInfo.HolderId = holder.HolderId;
-          _tempInfo.HolderName = holder.FullName;
-          _tempInfo.HolderUniqueCode = holder.UniqueCode;
-          _holders.Add(_tempInfo);
+          HolderBasicFieldsDataEntity _holderInfo = new HolderBasicFieldsDataEntity();
+          _holderInfo.HolderId = holder.HolderId;
+          _holderInfo.HolderName = holder.FullName;
+          _holderInfo.HolderUniqueCode = holder.UniqueCode;
+          _holders.Add(_holderInfo);
         }
       });
 
@@ -1874,20 +1868,20 @@ namespace MidaVio.WinForms
 
     private void CtrlProvisionTagSelectExistingHolder_SelectEvent(object sender, EventArgs e)
     {
-      var _previousCtrl = (_currentProvisionControl as CtrlProvisionTagSelectExistingHolder);
-      if (_previousCtrl.SelectedHolder == null)
+      var _currentCtrl = (_currentProvisionControl as CtrlProvisionTagSelectExistingHolder);
+      if (_currentCtrl.SelectedHolder == null)
       {
         MessageBox.Show("Holder was not selected.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       else
       {
         // The choices made here are stored so the confirmation step can show and apply them.
-        var holderBasicfields = _previousCtrl.SelectedHolder as HolderBasicFieldsDataEntity;
+        var holderBasicfields = _currentCtrl.SelectedHolder as HolderBasicFieldsDataEntity;
         _holderInWizardToAssignToTag = _db.Holders.Where(hol => hol.HolderId == holderBasicfields.HolderId).FirstOrDefault();
         _aboutToBeAssignedMessage = "Tag  " + _firstHardwareSerialIdDetected + "  is going to be assigned to " + _holderInWizardToAssignToTag.FullName + ".";
         _wizardStepToConnectToHolder = WizardStepToConnectToHolder.AssignToExistingHolder;
-        _openProvisionTypeInWizard = _previousCtrl.IsAssignmentReasonNormal ? EnumOpenProvisionType.Normal : EnumOpenProvisionType.Temporary;
-        _deleteTagDataInWizardAssignment = _previousCtrl.IsDeleteTagDataRequired;
+        _openProvisionTypeInWizard = _currentCtrl.IsAssignmentReasonNormal ? EnumOpenProvisionType.Normal : EnumOpenProvisionType.Temporary;
+        _deleteTagDataInWizardAssignment = _currentCtrl.IsDeleteTagDataRequired;
         OpenProvisionTagIsGoingToBeAssignedEvent?.Invoke(sender, e);
       }
     }
@@ -1899,34 +1893,34 @@ namespace MidaVio.WinForms
 
     private void CtrlProvisionTagCreateNewHolderValidateFirstName(object sender, EventArgs e)
     {
-      var _previousCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
-      _previousCtrl.ErrorFirstName = (string.IsNullOrWhiteSpace(_previousCtrl.FirstName)) ? "First name must have a Value." : string.Empty;
+      var _currentCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
+      _currentCtrl.ErrorFirstName = (string.IsNullOrWhiteSpace(_currentCtrl.FirstName)) ? "First name must have a Value." : string.Empty;
     }
 
     private void CtrlProvisionTagCreateNewHolderValidateLastName(object sender, EventArgs e)
     {
-      var _previousCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
-      _previousCtrl.ErrorLastName = (string.IsNullOrWhiteSpace(_previousCtrl.LastName)) ? "Last name must have a Value." : string.Empty;
+      var _currentCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
+      _currentCtrl.ErrorLastName = (string.IsNullOrWhiteSpace(_currentCtrl.LastName)) ? "Last name must have a Value." : string.Empty;
     }
 
     private void CtrlProvisionTagCreateNewHolderValidateUniqueCode(object sender, EventArgs e)
     {
-      var _previousCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
-      _previousCtrl.ErrorUniqueCode = (string.IsNullOrWhiteSpace(_previousCtrl.UniqueCode)) ? "Holder code must have a Value." : string.Empty;
-      if (string.IsNullOrWhiteSpace(_previousCtrl.ErrorUniqueCode))
+      var _currentCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
+      _currentCtrl.ErrorUniqueCode = (string.IsNullOrWhiteSpace(_currentCtrl.UniqueCode)) ? "Holder code must have a Value." : string.Empty;
+      if (string.IsNullOrWhiteSpace(_currentCtrl.ErrorUniqueCode))
       {
-        if ((_db.Holders.ToList().Where(holder => holder.UniqueCode == _previousCtrl.UniqueCode)).Any())
+        if ((_db.Holders.ToList().Where(holder => holder.UniqueCode == _currentCtrl.UniqueCode)).Any())
         {
-          _previousCtrl.ErrorUniqueCode = "Holder Code must be unique, the current Code is already used in another Holder.";
+          _currentCtrl.ErrorUniqueCode = "Holder Code must be unique, the current Code is already used in another Holder.";
         }
       }
     }
 
     private void CtrlProvisionTagCreateNewHolderValidateEmail(object sender, EventArgs e)
     {
-      var _previousCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
-      bool isValid = IsValidEmail(_previousCtrl.Email);
-      _previousCtrl.ErrorEmail = (isValid) ? string.Empty : "Email address is not valid";
+      var _currentCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
+      bool isValid = IsValidEmail(_currentCtrl.Email);
+      _currentCtrl.ErrorEmail = (isValid) ? string.Empty : "Email address is not valid";
     }
 
     /// <summary>
@@ -1936,34 +1930,34 @@ namespace MidaVio.WinForms
     private void CtrlProvisionTagCreateNewHolder_AssignEvent(object sender, EventArgs e)
     {
       _wizardStepToConnectToHolder = WizardStepToConnectToHolder.CreateNewHolder;
-      var _previousCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
+      var _currentCtrl = (_currentProvisionControl as CtrlProvisionTagCreateNewHolder);
 
-      _previousCtrl.ErrorUniqueCode = (string.IsNullOrWhiteSpace(_previousCtrl.UniqueCode)) ? "Holder code must have a Value." : string.Empty;
-      _previousCtrl.ErrorFirstName = (string.IsNullOrWhiteSpace(_previousCtrl.FirstName)) ? "First name must have a Value." : string.Empty;
-      _previousCtrl.ErrorLastName = (string.IsNullOrWhiteSpace(_previousCtrl.LastName)) ? "Last name must have a Value." : string.Empty;
-      if (string.IsNullOrWhiteSpace(_previousCtrl.ErrorUniqueCode)) {
-        bool _exists = (_db.Holders.ToList().Where(holder => holder.UniqueCode == _previousCtrl.UniqueCode)).Any();
-        _previousCtrl.ErrorUniqueCode = _exists ? "Holder Code must be unique, the current code is already used by another Holder." : string.Empty;
+      _currentCtrl.ErrorUniqueCode = (string.IsNullOrWhiteSpace(_currentCtrl.UniqueCode)) ? "Holder code must have a Value." : string.Empty;
+      _currentCtrl.ErrorFirstName = (string.IsNullOrWhiteSpace(_currentCtrl.FirstName)) ? "First name must have a Value." : string.Empty;
+      _currentCtrl.ErrorLastName = (string.IsNullOrWhiteSpace(_currentCtrl.LastName)) ? "Last name must have a Value." : string.Empty;
+      if (string.IsNullOrWhiteSpace(_currentCtrl.ErrorUniqueCode)) {
+        bool _exists = (_db.Holders.ToList().Where(holder => holder.UniqueCode == _currentCtrl.UniqueCode)).Any();
+        _currentCtrl.ErrorUniqueCode = _exists ? "Holder Code must be unique, the current code is already used by another Holder." : string.Empty;
       }
-      bool isValid = IsValidEmail(_previousCtrl.Email);
-      _previousCtrl.ErrorEmail = (isValid) ? string.Empty : "Email is not valid.";
-      if (string.IsNullOrWhiteSpace(_previousCtrl.ErrorUniqueCode) &&
-          string.IsNullOrWhiteSpace(_previousCtrl.ErrorFirstName) &&
-          string.IsNullOrWhiteSpace(_previousCtrl.ErrorLastName) &&
-          string.IsNullOrWhiteSpace(_previousCtrl.ErrorEmail))
+      bool isValid = IsValidEmail(_currentCtrl.Email);
+      _currentCtrl.ErrorEmail = (isValid) ? string.Empty : "Email is not valid.";
+      if (string.IsNullOrWhiteSpace(_currentCtrl.ErrorUniqueCode) &&
+          string.IsNullOrWhiteSpace(_currentCtrl.ErrorFirstName) &&
+          string.IsNullOrWhiteSpace(_currentCtrl.ErrorLastName) &&
+          string.IsNullOrWhiteSpace(_currentCtrl.ErrorEmail))
       {
         _holderInWizardToAssignToTag = new Holder();
-        _holderInWizardToAssignToTag.FirstName = _previousCtrl.FirstName;
-        _holderInWizardToAssignToTag.LastName = _previousCtrl.LastName;
-        _holderInWizardToAssignToTag.UniqueCode = _previousCtrl.UniqueCode;
-        _holderInWizardToAssignToTag.Address = _previousCtrl.Address;
-        _holderInWizardToAssignToTag.Email = _previousCtrl.Email;
-        _holderInWizardToAssignToTag.Phone = _previousCtrl.Phone;
+        _holderInWizardToAssignToTag.FirstName = _currentCtrl.FirstName;
+        _holderInWizardToAssignToTag.LastName = _currentCtrl.LastName;
+        _holderInWizardToAssignToTag.UniqueCode = _currentCtrl.UniqueCode;
+        _holderInWizardToAssignToTag.Address = _currentCtrl.Address;
+        _holderInWizardToAssignToTag.Email = _currentCtrl.Email;
+        _holderInWizardToAssignToTag.Phone = _currentCtrl.Phone;
         _holderInWizardToAssignToTag.Created = System.DateTime.Now;
         _holderInWizardToAssignToTag.LastUpdateDate = _holderInWizardToAssignToTag.Created;
 
-        _openProvisionTypeInWizard = _previousCtrl.RadioButtonReasonNormal ? EnumOpenProvisionType.Normal : EnumOpenProvisionType.Temporary;
-        _deleteTagDataInWizardAssignment = _previousCtrl.IsDeleteTagDataRequired;
+        _openProvisionTypeInWizard = _currentCtrl.RadioButtonReasonNormal ? EnumOpenProvisionType.Normal : EnumOpenProvisionType.Temporary;
+        _deleteTagDataInWizardAssignment = _currentCtrl.IsDeleteTagDataRequired;
 
         _aboutToBeAssignedMessage = "Tag  " + _firstHardwareSerialIdDetected + "  is going to be assigned to " + _holderInWizardToAssignToTag.FullName + ".";
         _wizardStepToConnectToHolder = WizardStepToConnectToHolder.CreateNewHolder;
@@ -2067,8 +2061,7 @@ namespace MidaVio.WinForms
 
     private bool TrySetTagRTC(string portName, bool deleteTagHistory)
     {
-      DateTime _dateTimeNow = System.DateTime.Now;
-      return TrySetTagRTC(portName, _dateTimeNow, deleteTagHistory);
+      return TrySetTagRTC(portName, System.DateTime.Now, deleteTagHistory);
     }
 
     /// <summary>
@@ -2081,7 +2074,7 @@ namespace MidaVio.WinForms
 
       serialId = string.Empty;
       portName = string.Empty;
-      TagDetector _td = new TagDetector(500);
+      TagDetector _td = new TagDetector();
 
       _td.DetectTags();
 

@@ -10,7 +10,7 @@ namespace MidaVio.WinForms.General
         {
         }
 
-        public static void UpdateButtonsApperance(List<Button> buttons)
+        public static void UpdateButtonsAppearance(List<Button> buttons)
         {
             buttons.ForEach(b =>
             {

@@ -148,7 +148,7 @@ namespace MidaVio.WinForms.HolderManagement
         /// <summary>
         /// Shows the question whether the assigned tag's history is deleted.
         /// </summary>
-        public bool AssignmentLabelsVisibe
+        public bool AssignmentLabelsVisible
         {
             set { this.lblDeleteTagData.Visible = this.pnlDeleteTagData.Visible = value; }
         }

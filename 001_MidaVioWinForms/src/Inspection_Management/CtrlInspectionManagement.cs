@@ -16,11 +16,11 @@ namespace MidaVio.WinForms.Inspection_Management
 {
     public partial class CtrlInspectionManagement : UserControl, IMainActivity
     {
-        public readonly TagDetector _detector = new TagDetector(500);
+        public readonly TagDetector _detector = new TagDetector();
         public CtrlInspectionManagement()
         {
             InitializeComponent();
-            ControlHelper.UpdateButtonsApperance(new List<Button>
+            ControlHelper.UpdateButtonsAppearance(new List<Button>
                 {buttonDetect, buttonSearch,btnExport});
             Text = "Audit";
 

@@ -44,7 +44,7 @@ namespace MidaVio.WinForms.Inspection_Management
 		/// <summary>
 		/// Records are appended to those of earlier calls, because this list is never cleared here.
 		/// </summary>
-		public bool LoadTagHardwareData(string portName, List<HistoryReport> historyHardwareArr, out string errorMessage)
+		public bool LoadTagHardwareData(string serial, List<HistoryReport> historyHardwareArr, out string errorMessage)
 		{
 			errorMessage = null;
 			List<string> errorLines = new List<string>();
@@ -86,7 +86,7 @@ namespace MidaVio.WinForms.Inspection_Management
 			return isValid;
 		}
 
-		public SortableBindingList<InspectedTagHoldersDataEntity> BuildInspectionManagementDisplayDataFromHardwareForMultipleHolders(string portName,
+		public SortableBindingList<InspectedTagHoldersDataEntity> BuildInspectionManagementDisplayDataFromHardwareForMultipleHolders(string serial,
 			DateTime startDate, DateTime endDate)
 		{
 			_listInspection = new SortableBindingList<InspectedTagHoldersDataEntity>();
@@ -94,7 +94,7 @@ namespace MidaVio.WinForms.Inspection_Management
 			_lastSearchedStartDate = startDate;
 			_lastSearchedEndDate = endDate;
 			// First throws if no tag has this serial, so the inspected tag must be registered.
-			var inspectedTag = _db.Tags.Where(ta => ta.Serial == portName).First();
+			var inspectedTag = _db.Tags.Where(ta => ta.Serial == serial).First();
 
 			// Records are filtered by calendar day, and both ends of the range are included.
 			_tagHardwareData.Where(data => data.StartDateTime.Date >= startDate.Date && data.StartDateTime.Date <= endDate.Date).ToList().ForEach(hardwareData =>
@@ -190,11 +190,9 @@ namespace MidaVio.WinForms.Inspection_Management
 		private InspectedTagHoldersDataEntity CreateInspectedTagHoldersDataEntity(SortableBindingList<InspectedTagHoldersDataEntity> listInspection,
 			Provision inspectedProvision, Tag inspectedTag)
 		{
-			InspectedTagHoldersDataEntity newInspectedTagHolder = new InspectedTagHoldersDataEntity();
-
 			// Rows are reused by tag, holder and holding start, so contacts from many records
 			// gather under one row.
-			newInspectedTagHolder =
+			InspectedTagHoldersDataEntity newInspectedTagHolder =
 			listInspection.Where(th => th.InspectedTagId == inspectedTag.TagId && th.InspectedHolderId == inspectedProvision.HolderId &&
 			th.InspectedHolderStartDate == inspectedProvision.Created).FirstOrDefault();
 
@@ -206,8 +204,7 @@ namespace MidaVio.WinForms.Inspection_Management
 				newInspectedTagHolder.InspectedHolderId = inspectedProvision.HolderId;
 				newInspectedTagHolder.InspectedHolderName = inspectedProvision.Holder.FullName;
 				newInspectedTagHolder.InspectedHolderStartDate = inspectedProvision.Created;
-				newInspectedTagHolder.InspectedHolderEndDate = (inspectedProvision.Closed == null ? inspectedProvision.Closed :
-					inspectedProvision.Closed.Value);
+				newInspectedTagHolder.InspectedHolderEndDate = inspectedProvision.Closed;
 				// Ids run 1 to n within one build, because the list is recreated on each build and
 				// only grows.
 				newInspectedTagHolder.InspectedTagHoldersDataEntityId = listInspection.Count() + 1;

@@ -76,26 +76,22 @@ namespace MidaVio.WinForms.MergeData
                             // Blocks with any other class name are skipped.
                             if (objectClassName == "Tag")
                             {
-                                Tag obj = new Tag();
-                                obj = new DataContractJsonSerializer(obj.GetType()).ReadObject(ms) as Tag;
+                                Tag obj = new DataContractJsonSerializer(typeof(Tag)).ReadObject(ms) as Tag;
                                 listTags.Add(obj);
                             }
                             else if (objectClassName == "Holder")
                             {
-                                Holder obj = new Holder();
-                                obj = new DataContractJsonSerializer(obj.GetType()).ReadObject(ms) as Holder;
+                                Holder obj = new DataContractJsonSerializer(typeof(Holder)).ReadObject(ms) as Holder;
                                 listHolders.Add(obj);
                             }
                             else if (objectClassName == "HolderTag")
                             {
-                                HolderTag obj = new HolderTag();
-                                obj = new DataContractJsonSerializer(obj.GetType()).ReadObject(ms) as HolderTag;
+                                HolderTag obj = new DataContractJsonSerializer(typeof(HolderTag)).ReadObject(ms) as HolderTag;
                                 listHolderTags.Add(obj);
                             }
                             else if (objectClassName == "Provision")
                             {
-                                Provision provision = new Provision();
-                                provision = new DataContractJsonSerializer(provision.GetType()).ReadObject(ms) as Provision;
+                                Provision provision = new DataContractJsonSerializer(typeof(Provision)).ReadObject(ms) as Provision;
                                 listProvisions.Add(provision);
                             }
                             ms.Close();
@@ -132,11 +128,11 @@ namespace MidaVio.WinForms.MergeData
         void UpdateHolderProvisions(List<Holder> listHolders, List<Tag> listTags, List<Provision> listProvisions)
         {
             // Oldest first, so provisions are added in creation order.
-            var provisionsOnlyInRemote = listProvisions
+            var provisionsRemote = listProvisions
                 .OrderBy(provOrder => provOrder.Created)
                 .ToList();
 
-            provisionsOnlyInRemote.ForEach(provRemote =>
+            provisionsRemote.ForEach(provRemote =>
             {
                 // Every provision's holder and tag must be in the file and in the database.
                 // Otherwise a lookup returns null and a following line throws.
@@ -172,9 +168,9 @@ namespace MidaVio.WinForms.MergeData
         void UpdateTagStateAndHolderTags(List<Holder> listHolders, List<Tag> listTags, List<Provision> listProvisions, List<HolderTag> listHolderTags)
         {
             // Only tags whose Serial also appears in the file are changed.
-            var tagsOnlyInLocal = _db.Tags.ToList();
+            var tagsLocal = _db.Tags.ToList();
 
-            tagsOnlyInLocal.ForEach(tagLocal =>
+            tagsLocal.ForEach(tagLocal =>
             {
                 var tagRemote = listTags.Where(tagRem => tagRem.Serial == tagLocal.Serial).FirstOrDefault();
 
@@ -267,7 +263,7 @@ namespace MidaVio.WinForms.MergeData
 
         void UpdateTagBasicDetails(List<Tag> listTags)
         {
-            listTags.ToList().ForEach(tagSource =>
+            listTags.ForEach(tagSource =>
             {
                 // Existing tags keep their state here; state changes only through the later
                 // provision comparison.
@@ -288,7 +284,7 @@ namespace MidaVio.WinForms.MergeData
 
         void UpdateHolderBasicDetails(List<Holder> listHolders)
         {
-            listHolders.ToList().ForEach(holderSource =>
+            listHolders.ForEach(holderSource =>
             {
                 var holderTarget = _db.Holders.Where(holderTargetPotential => holderTargetPotential.UniqueCode == holderSource.UniqueCode).FirstOrDefault();
 

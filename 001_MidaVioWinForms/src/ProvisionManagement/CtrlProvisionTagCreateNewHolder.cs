@@ -10,7 +10,7 @@ namespace MidaVio.WinForms.ProvisionManagement
         public CtrlProvisionTagCreateNewHolder()
         {
             InitializeComponent();
-            ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnBack, btnAssign });
+            ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnBack, btnAssign });
         }
         #endregion
         #region Properties

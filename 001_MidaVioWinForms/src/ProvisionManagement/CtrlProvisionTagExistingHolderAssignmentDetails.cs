@@ -16,7 +16,7 @@ namespace MidaVio.WinForms.ProvisionManagement
         {
             InitializeComponent();
 
-            General.ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnExit, btnBack });
+            General.ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnExit, btnBack });
 
         }
         #endregion

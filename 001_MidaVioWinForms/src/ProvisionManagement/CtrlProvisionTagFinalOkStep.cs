@@ -11,7 +11,7 @@ namespace MidaVio.WinForms.ProvisionManagement
             InitializeComponent();
 
             // Runs after InitializeComponent, which creates btnExit.
-            General.ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnExit });
+            General.ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnExit });
         }
         #endregion
         #region Properties

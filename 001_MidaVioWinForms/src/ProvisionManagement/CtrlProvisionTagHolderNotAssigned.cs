@@ -12,7 +12,7 @@ namespace MidaVio.WinForms.ProvisionManagement
         {
             InitializeComponent();
             // Both buttons exist only after InitializeComponent.
-            ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnBack, btnNext });
+            ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnBack, btnNext });
         }
         #endregion
         #region Properties

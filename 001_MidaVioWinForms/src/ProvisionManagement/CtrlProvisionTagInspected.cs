@@ -11,7 +11,7 @@ namespace MidaVio.WinForms.ProvisionManagement
             InitializeComponent();
 
             // Called after InitializeComponent, which creates btnNext.
-            General.ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnNext });
+            General.ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnNext });
         }
         #endregion
         #region Properties

@@ -10,7 +10,7 @@ namespace MidaVio.WinForms.ProvisionManagement
         public CtrlProvisionTagIsGoingToBeAssigned()
         {
             InitializeComponent();
-            ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnBack, btnNext });
+            ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnBack, btnNext });
         }
         #endregion
         #region Properties

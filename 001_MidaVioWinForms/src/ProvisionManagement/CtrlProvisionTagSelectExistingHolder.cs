@@ -10,7 +10,7 @@ namespace MidaVio.WinForms.ProvisionManagement
         public CtrlProvisionTagSelectExistingHolder()
         {
             InitializeComponent();
-            ControlHelper.UpdateButtonsApperance(new System.Collections.Generic.List<Button>() { btnBack, btnSearch, btnSelect });
+            ControlHelper.UpdateButtonsAppearance(new System.Collections.Generic.List<Button>() { btnBack, btnSearch, btnSelect });
         }
         #endregion
         #region Properties
