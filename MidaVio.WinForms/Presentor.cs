@@ -380,7 +380,7 @@ namespace MidaVio.WinForms
     /// every Contains call matches, so "*" lists all rows. The original value is kept so callers
     /// can tell an empty entry, which searches nothing, from "*".
     /// </summary>
-    private void InitializePreSearchTagsParameters(IMainActivity ma, ref string selectedFilterType, ref string originalSelectedFilterValue, ref string selectedFilterValue, ref List<string> selectedFilterTypeConvertedToColumnNames)
+    private void InitializePreSearchParameters(IMainActivity ma, ref string selectedFilterType, ref string originalSelectedFilterValue, ref string selectedFilterValue, ref List<string> selectedFilterTypeConvertedToColumnNames)
     {
       selectedFilterType = ma.SelectedFilterType;
       originalSelectedFilterValue = ma.SelectedFilterValue;
@@ -581,7 +581,7 @@ namespace MidaVio.WinForms
 
       string _selectedFilterType = null, _originalSelectedFilterValue = null, _selectedFilterValue = null;
       List<string> _selectedFilterTypeConvertedToColumnNames = null;
-      InitializePreSearchTagsParameters(_ma, ref _selectedFilterType, ref _originalSelectedFilterValue, ref _selectedFilterValue, ref _selectedFilterTypeConvertedToColumnNames);
+      InitializePreSearchParameters(_ma, ref _selectedFilterType, ref _originalSelectedFilterValue, ref _selectedFilterValue, ref _selectedFilterTypeConvertedToColumnNames);
 
       var _tags = new SortableBindingList<Tag>();
       // An empty filter leaves the list empty, which then shows "No data found".
@@ -885,7 +885,7 @@ namespace MidaVio.WinForms
 
       string _selectedFilterType = null, _originalSelectedFilterValue = null, _selectedFilterValue = null;
       List<string> _selectedFilterTypeConvertedToColumnNames = null;
-      InitializePreSearchTagsParameters(_ma, ref _selectedFilterType, ref _originalSelectedFilterValue, ref _selectedFilterValue, ref _selectedFilterTypeConvertedToColumnNames);
+      InitializePreSearchParameters(_ma, ref _selectedFilterType, ref _originalSelectedFilterValue, ref _selectedFilterValue, ref _selectedFilterTypeConvertedToColumnNames);
 
       var _holders = new SortableBindingList<Holder>();
       if (!string.IsNullOrEmpty(_originalSelectedFilterValue))
@@ -1612,10 +1612,10 @@ namespace MidaVio.WinForms
           errorMessage = "Tag does not exist";
         }
 
-        var ds = cim.ListData as SortableBindingList<InspectedTagHoldersDataEntity>;
-        ds?.Clear();
-        var ds1 = cim.ListDataContactInfo as SortableBindingList<ContactBetweenTagsDataEntity>;
-        ds1?.Clear();
+        var holderRows = cim.ListData as SortableBindingList<InspectedTagHoldersDataEntity>;
+        holderRows?.Clear();
+        var contactRows = cim.ListDataContactInfo as SortableBindingList<ContactBetweenTagsDataEntity>;
+        contactRows?.Clear();
         bool isValid = string.IsNullOrEmpty(errorMessage);
         bool validContacts = false;
         if (isValid)
@@ -1640,10 +1640,10 @@ namespace MidaVio.WinForms
               }
             }
           }
-          catch (Exception ex1) // Any other exceptions
+          catch (Exception ex) // Any other exceptions
           {
             isValid = false;
-            errorMessage = "Error Found Reading the Tag: " + ex1.ToString();
+            errorMessage = "Error Found Reading the Tag: " + ex.ToString();
           }
 
           // Reads that failed leave null arrays. These are replaced with empty arrays so the merge

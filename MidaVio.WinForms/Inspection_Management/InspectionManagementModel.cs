@@ -27,11 +27,11 @@ namespace MidaVio.WinForms.Inspection_Management
 			_tagHardwareData = new List<TagHardwareDataEntity>();
 		}
 
-		public List<HistoryReport> AddAndCompressHistoryReportOfToday(HistoryReport[] historyReportCompressed, 
+		public List<HistoryReport> AddAndCompressHistoryReportOfToday(HistoryReport[] historyReportByDates, 
 			HistoryReport[] historyReportOfToday)
 		{
 			List<HistoryReport> lstHistoryReports = new List<HistoryReport>();
-			historyReportCompressed.ToList().ForEach(hs =>
+			historyReportByDates.ToList().ForEach(hs =>
 			{
 				lstHistoryReports.Add(hs);
 			});
@@ -81,7 +81,7 @@ namespace MidaVio.WinForms.Inspection_Management
 
 			// Each unknown serial is reported once, in sorted order, however many records carry
 			// it.
-			errorLines.Distinct().ToList().OrderBy(so => so).ToList().ForEach(ln => localErrorMessage.AppendLine(ln));
+			errorLines.Distinct().OrderBy(so => so).ToList().ForEach(ln => localErrorMessage.AppendLine(ln));
 			errorMessage = localErrorMessage.ToString();
 			return isValid;
 		}
