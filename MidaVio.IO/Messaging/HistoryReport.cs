@@ -90,7 +90,7 @@ namespace MidaVio.IO.Messaging
                 br.ReadSByte();
                 // For events, the three trailing bytes go into Rssi as a "nn:nn:nn" string, while
                 // Duration gets the battery voltage text.
-                var duration = $"{br.ReadByte():00}:{br.ReadByte():00}:{br.ReadByte():00}";
+                var trailingBytes = $"{br.ReadByte():00}:{br.ReadByte():00}:{br.ReadByte():00}";
                 EnumEvent evt = (EnumEvent)addrBytes[5];
                 string durationValue = "";
                 // Only events in the Beacon battery range carry a voltage; other events leave
@@ -99,7 +99,7 @@ namespace MidaVio.IO.Messaging
                 {
                     durationValue = $"{RTCBatteryVersionData.CalcBattery(batteryRaw):0.00} (V)";
                 }
-                return new HistoryReport(date, addrString, durationValue, duration, EnumDistance.Undefined) { IsEvent = true };
+                return new HistoryReport(date, addrString, durationValue, trailingBytes, EnumDistance.Undefined) { IsEvent = true };
             }
         }
 

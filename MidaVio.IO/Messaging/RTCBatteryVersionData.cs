@@ -28,7 +28,7 @@ namespace MidaVio.IO.Messaging
             // One byte between hour and day is read and dropped; SetRTCData writes the hour a
             // second time at the same position.
             br.ReadByte();
-            var daydate = br.ReadByte();
+            var day = br.ReadByte();
             var month = br.ReadByte();
             var year = br.ReadUInt16();
             var battery = CalcBattery(br.ReadInt16());
@@ -42,7 +42,7 @@ namespace MidaVio.IO.Messaging
                 var date = DateTime.MinValue;
                 year = (ushort)date.Year;
                 month = (byte)date.Month;
-                daydate = (byte)date.Day;
+                day = (byte)date.Day;
             }
 
             return new RTCBatteryVersionData()
@@ -50,7 +50,7 @@ namespace MidaVio.IO.Messaging
                 Seconds = seconds,
                 Minutes = minutes,
                 Hour = hour,
-                Day = daydate,
+                Day = day,
                 Month = month,
                 Year = year,
                 Battery = battery,
