@@ -20,7 +20,7 @@ namespace MidaVio.Config
         /// <summary>
         /// Last configuration read from or written to the tag; Cancel restores the view from it.
         /// </summary>
-        private ConfigData2 _getConfigData;
+        private ConfigData2 _configData;
         private RTCBatteryVersionData _rtcBatteryVersionData;
         private readonly Form _formAbout;
         private bool _connected = false;
@@ -205,8 +205,8 @@ namespace MidaVio.Config
                 if (_rtcBatteryVersionData.VersionMajor == 1 && _rtcBatteryVersionData.VersionMinor < 10)
                     throw new NotSupportedException(string.Format(Properties.Resources.UnsupportedFwVersion, Environment.NewLine + Environment.NewLine, _rtcBatteryVersionData.Version));
 
-                _getConfigData = await CommandHandler.GetParametersAsync2(this.serialPortTag, _cts.Token);
-                UpdateConfigDataView(_getConfigData);
+                _configData = await CommandHandler.GetParametersAsync2(this.serialPortTag, _cts.Token);
+                UpdateConfigDataView(_configData);
                 UpdateRTCBatteryVersionData(_rtcBatteryVersionData, DateTime.Now);
 
                 // Set only after both reads succeeded. Any failure leaves it false, so the next
@@ -633,12 +633,12 @@ namespace MidaVio.Config
 
         private async Task SetParametersAsync()
         {
-            if (_getConfigData == null)
+            if (_configData == null)
                 return;
 
             // Built from the last configuration read from or written to the tag. Only the fields
             // set below come from the form.
-            var setConfigData = new ConfigData2(_getConfigData);
+            var setConfigData = new ConfigData2(_configData);
             // An empty combo has index -1, which the byte cast turns into 255.
             setConfigData.PaLow = (byte)this.comboBoxPaLow.SelectedIndex;
             setConfigData.PaHigh = (byte)this.comboBoxPaHigh.SelectedIndex;
@@ -680,7 +680,7 @@ namespace MidaVio.Config
             await CommandHandler.SetParametersAsync(this.serialPortTag, setConfigData, _cts.Token);
             // The cache is replaced only after the tag accepted the write, so Cancel later
             // restores what the tag actually holds.
-            _getConfigData = setConfigData;
+            _configData = setConfigData;
         }
 
         private void AddOnChangeHandlerToInputControls(Control ctrl)
@@ -888,7 +888,7 @@ namespace MidaVio.Config
         {
             // Restores the tag's values only if something was edited.
             if (_dirty)
-                UpdateConfigDataView(_getConfigData);
+                UpdateConfigDataView(_configData);
 
             _readonly = true;
             _dirty = false;
